@@ -1,0 +1,8 @@
+using Intuit.Applications.PTI.Interfaces;
+
+namespace Intuit.Applications.PTISL
+{
+    public partial class Options:IOptions, IPTIOptions
+    {     
+    }
+}

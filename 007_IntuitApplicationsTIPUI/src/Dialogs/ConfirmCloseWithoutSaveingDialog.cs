@@ -1,0 +1,143 @@
+/*
+ * Asks the user to confirm closing the pre-import window and discarding the changes made since it
+ * opened. Execute builds the form, stores the caller's help handler, shows the form modally and
+ * returns true only when it closes with OK. The Help button passes a MoreHelp request to that
+ * handler when one was given.
+ */
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+using Intuit.Applications.TIP;
+
+namespace Intuit.Applications.TIPUI.Dialogs
+{
+    public class ConfirmCloseWithoutSaveingDialog : Form
+    {
+        private System.ComponentModel.IContainer components;
+        private RichTextBox tbMessage1;
+        private Button btnCancel;
+        private Button btnConfirm;
+        private Button btnHelp;
+
+        public ConfirmCloseWithoutSaveingDialog()
+        {
+            InitializeComponent();
+
+            LayoutDialog();
+        }
+
+        private void LayoutDialog()
+        {
+            Product product = Configuration.Instance.Product;
+        }
+
+        /// <summary>
+        /// Continue carries DialogResult.OK and is the AcceptButton, so clicking it or pressing
+        /// Enter returns true. Cancel and Escape return false.
+        /// </summary>
+        internal static bool Execute(HelpEventHandler onHelpClick)
+        {
+            ConfirmCloseWithoutSaveingDialog dialog = new ConfirmCloseWithoutSaveingDialog();
+
+            dialog.OnHelpClick = onHelpClick;
+
+            return (dialog.ShowDialog() == DialogResult.OK);
+        }
+
+        private HelpEventHandler OnHelpClick { get; set; }
+
+
+        private void btnHelp_Click(object sender, EventArgs e)
+        {
+            if (OnHelpClick != null)
+            {
+                OnHelpClick(new HelpEventArgs(HelpLink.MoreHelp));
+            }
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.tbMessage1 = new RichTextBox();
+            this.btnCancel = new Button();
+            this.btnConfirm = new Button();
+            this.btnHelp = new Button();
+            this.SuspendLayout();
+            // 
+            // tbMessage1
+            // 
+            this.tbMessage1.BackColor = SystemColors.Control;
+            this.tbMessage1.BorderStyle = BorderStyle.None;
+            this.tbMessage1.Dock = DockStyle.Top;
+            this.tbMessage1.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.tbMessage1.Location = new Point(16, 16);
+            this.tbMessage1.Name = "tbMessage1";
+            this.tbMessage1.ReadOnly = true;
+            this.tbMessage1.ScrollBars = RichTextBoxScrollBars.None;
+            this.tbMessage1.Size = new Size(421, 68);
+            this.tbMessage1.TabIndex = 18;
+            this.tbMessage1.Text = "This will close the pre-import window and undo any changes\nyou have made since it was opened.\n\nAre you sure you want to do this?";
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Location = new Point(370, 101);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(75, 23);
+            this.btnCancel.TabIndex = 16;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // btnConfirm
+            // 
+            this.btnConfirm.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.btnConfirm.DialogResult = DialogResult.OK;
+            this.btnConfirm.Location = new Point(277, 101);
+            this.btnConfirm.Name = "btnConfirm";
+            this.btnConfirm.Size = new Size(75, 23);
+            this.btnConfirm.TabIndex = 15;
+            this.btnConfirm.Text = "Continue";
+            this.btnConfirm.UseVisualStyleBackColor = true;
+            // 
+            // btnHelp
+            // 
+            this.btnHelp.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
+            this.btnHelp.Location = new Point(12, 101);
+            this.btnHelp.Name = "btnHelp";
+            this.btnHelp.Size = new Size(75, 23);
+            this.btnHelp.TabIndex = 20;
+            this.btnHelp.Text = "Help";
+            this.btnHelp.Click += new EventHandler(this.btnHelp_Click);
+            // 
+            // ConfirmCloseWithoutSaveingDialog
+            // 
+            this.AcceptButton = this.btnConfirm;
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new Size(453, 130);
+            this.ControlBox = false;
+            this.Controls.Add(this.tbMessage1);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnConfirm);
+            this.Controls.Add(this.btnHelp);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Name = "ConfirmTemplateDialog";
+            this.Padding = new Padding(16, 16, 16, 8);
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Close Without Saving";
+            this.ResumeLayout(false);
+        }
+    }
+}

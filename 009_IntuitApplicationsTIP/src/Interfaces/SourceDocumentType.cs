@@ -1,0 +1,11 @@
+/*
+ * Separates standard source documents from transactional ones.
+ */
+namespace Intuit.Applications.TIP.Interfaces
+{
+    public enum SourceDocumentType
+    {
+        Standard,
+        Transactional
+    }
+}

@@ -1,0 +1,2 @@
+namespace Intuit.Applications.PTI.Engine {
+}

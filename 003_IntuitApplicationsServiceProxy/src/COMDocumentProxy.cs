@@ -14,6 +14,7 @@ namespace Intuit.Applications.ServiceProxy
     using System.Runtime.InteropServices;
     using System.Collections.Generic;
     using System.IO;
+    using System.Text;
 
     /// <summary>
     /// Wrapper that holds no data of its own; changes made through it or through the wrapped
@@ -357,16 +358,15 @@ namespace Intuit.Applications.ServiceProxy
 
         /// <summary>
         /// Reads from the stream's current position to its end, detecting the encoding and
-        /// defaulting to UTF-8. Disposing the reader also closes m_DP.Data, so one call uses up the
-        /// document's stream.
+        /// defaulting to UTF-8. The document's stream stays open.
         /// </summary>
-        public string getData() { using ( StreamReader sr = new StreamReader( m_DP.Data ) )  return sr.ReadToEnd(); }
+        public string getData() { using ( StreamReader sr = new StreamReader( m_DP.Data, new UTF8Encoding( false ), true, 1024, true ) )  return sr.ReadToEnd(); }
 
         /// <summary>
         /// Writes the string as UTF-8 at the stream's current position; disposing the writer
-        /// flushes it and closes m_DP.Data.
+        /// flushes it and leaves m_DP.Data open for the upload.
         /// </summary>
-        public void setData( string data ) { using ( StreamWriter sw = new StreamWriter( m_DP.Data ) ) sw.Write( data ); }
+        public void setData( string data ) { using ( StreamWriter sw = new StreamWriter( m_DP.Data, new UTF8Encoding( false ), 1024, true ) ) sw.Write( data ); }
 
         private IDocumentProxy m_DP;
     };

@@ -137,7 +137,13 @@ namespace Intuit.Applications.TIP
                 // four lookups return null the document keeps its issuer and link state.
                 if (issuer != null)
                 {
-                    doc.IssuerPayer = issuer;
+                    // A copy, so that AssignIssuerPayer later writes into this document's issuer
+                    // and not into last year's list or other documents linked to the same issuer.
+                    doc.IssuerPayer = new IssuerPayer
+                    {
+                        DocumentId = issuer.DocumentId, EntityId = issuer.EntityId, PayerAssignment = issuer.PayerAssignment,
+                        IssuerId = issuer.IssuerId, IssuerName = issuer.IssuerName
+                    };
                     doc.PriorYearLinkBy = PriorYearLinkBy.System;
                 }
             }

@@ -4,7 +4,7 @@
  * array to Invoke and casts element 0 of the reply. The Begin/End pair hands the same name and
  * array to BeginInvoke and EndInvoke. The Async form calls InvokeAsync with a SendOrPostCallback
  * created on first use; its handler repackages the InvokeCompletedEventArgs into an
- * operation-specific object and passes it to a field such as i when that field is non-null. The
+ * operation-specific object and raises the operation's Completed event when it has handlers. The
  * session object returned by createFirmSessionWithCustomerAccountNumber is the type every other
  * operation takes as arg0, so a caller opens a session first.
  */
@@ -40,16 +40,16 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         /// was cancelled.
         /// </summary>
         private void OngetNotesByStateOperationCompleted(object arg) {
-            // While i is null nothing is raised, and the result and any Error of the call are
+            // While getNotesByStateCompleted has no handler nothing is raised, and the result and any Error of the call are
             // dropped without notice.
-            if ((this.i != null)) {
+            if ((this.getNotesByStateCompleted != null)) {
                 // InvokeAsync always hands this method an InvokeCompletedEventArgs, so the cast
                 // holds for every call routed here.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results keeps the raw response array with the return value at index 0. Error
                 // carries the exception of a failed call, and Cancelled is true after CancelAsync
                 // is called with this call's userState.
-                this.i(this, new getNotesByStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getNotesByStateCompleted(this, new getNotesByStateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -113,13 +113,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetEntitlementByOfferingCodeOperationCompleted(object arg) {
-            // The field is read when the call completes, not when it starts, so setting j after
+            // The field is read when the call completes, not when it starts, so subscribing to getEntitlementByOfferingCodeCompleted after
             // starting a call still delivers that call's result.
-            if ((this.j != null)) {
+            if ((this.getEntitlementByOfferingCodeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The new object wraps the same four values unchanged; turning Results into a
                 // typed entitlement is left to getEntitlementByOfferingCodeCompletedEventArgs.
-                this.j(this, new getEntitlementByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEntitlementByOfferingCodeCompleted(this, new getEntitlementByOfferingCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,11 +180,11 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OngetEngagementsModifiedSinceOperationCompleted(object arg) {
             // While k is null, the engagements from this call are lost at completion.
-            if ((this.k != null)) {
+            if ((this.getEngagementsModifiedSinceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled pass through unchanged, so a handler learns of a failure
                 // only through these arguments; no exception is thrown on this path.
-                this.k(this, new getEngagementsModifiedSinceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEngagementsModifiedSinceCompleted(this, new getEngagementsModifiedSinceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -238,9 +238,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OngetEmployeeFirmsByAuthIdOperationCompleted(object arg) {
             // Without l set, completion does nothing.
-            if ((this.l != null)) {
+            if ((this.getEmployeeFirmsByAuthIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new getEmployeeFirmsByAuthIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeFirmsByAuthIdCompleted(this, new getEmployeeFirmsByAuthIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -297,9 +297,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OngetNotesByClientIdAndEngagementIdOperationCompleted(object arg) {
             // m is checked only at completion time.
-            if ((this.m != null)) {
+            if ((this.getNotesByClientIdAndEngagementIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new getNotesByClientIdAndEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getNotesByClientIdAndEngagementIdCompleted(this, new getNotesByClientIdAndEngagementIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -346,9 +346,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OngetNotesOperationCompleted(object arg) {
             // While n is null, the notes of a finished call are discarded.
-            if ((this.n != null)) {
+            if ((this.getNotesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new getNotesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getNotesCompleted(this, new getNotesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -395,9 +395,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OngetEntitlementsOperationCompleted(object arg) {
             // o is read when completion runs, on the context captured when the call started.
-            if ((this.o != null)) {
+            if ((this.getEntitlementsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new getEntitlementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEntitlementsCompleted(this, new getEntitlementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -451,9 +451,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OnaddUpdateDocumentContentOperationCompleted(object arg) {
             // With p null, the result of the upload is not reported anywhere.
-            if ((this.p != null)) {
+            if ((this.addUpdateDocumentContentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new addUpdateDocumentContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addUpdateDocumentContentCompleted(this, new addUpdateDocumentContentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -496,9 +496,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         private void OngetEngagementsOperationCompleted(object arg) {
-            if ((this.q != null)) {
+            if ((this.getEngagementsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new getEngagementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEngagementsCompleted(this, new getEngagementsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -551,9 +551,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OnprocessOrderOperationCompleted(object arg) {
             // r is read only at completion; while it is null, the processed order is dropped.
-            if ((this.r != null)) {
+            if ((this.processOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new processOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.processOrderCompleted(this, new processOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -620,9 +620,9 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OncreateFirmSessionWithCustomerAccountNumberOperationCompleted(object arg) {
             // While t is null, the new session is not handed to anyone and cannot be used.
-            if ((this.t != null)) {
+            if ((this.createFirmSessionWithCustomerAccountNumberCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new createFirmSessionWithCustomerAccountNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createFirmSessionWithCustomerAccountNumberCompleted(this, new createFirmSessionWithCustomerAccountNumberCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -670,11 +670,11 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         
         private void OngetDocumentsOperationCompleted(object arg) {
             // u is checked when the call completes; while it is null, the documents are discarded.
-            if ((this.u != null)) {
+            if ((this.getDocumentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Passes the four completion values on unchanged inside
                 // getDocumentsCompletedEventArgs.
-                this.u(this, new getDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentsCompleted(this, new getDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

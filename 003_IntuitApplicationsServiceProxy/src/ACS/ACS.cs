@@ -444,7 +444,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
             {
                 using (System.IO.Stream inputStream = downloadConnection.OpenRead(URL))
                 {
-                    inputStream.ReadTimeout = ServiceProxyFactory.Settings.DownloadTimeout;
+                    inputStream.ReadTimeout = ServiceProxyFactory.Settings.DownloadTimeout * 1000;
 
                     byte[] response = new byte[ServiceProxyFactory.Settings.ACSTransferBufferSize];
                     int bytesRead = 0;

@@ -160,7 +160,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
             string customerId;
             customerId = ACSServiceFactory.License.CustomerId;
             if (string.IsNullOrEmpty(customerId))
-                throw new ArgumentNullException("customerId", "Customer zipcode is required to authenticate to ACS version " + currentVersion.ToString()); 
+                throw new ArgumentNullException("customerId", "Customer id is required to authenticate to ACS version " + currentVersion.ToString()); 
             zipCode = ACSServiceFactory.License.ZipCode;
             if (string.IsNullOrEmpty(zipCode))
                 throw new ArgumentNullException("zipcode", "Customer zipcode is required to authenticate to ACS version " + currentVersion.ToString());
@@ -344,6 +344,8 @@ namespace Intuit.Applications.ServiceProxy.ACS
         /// </summary>
         public bool ClientExists(string SSN)
         {
+            if (SSN != null)
+                SSN = SSN.Replace("-", string.Empty).Trim();
             acsClientDTO client = ExecuteGetExistingClient(SSN);
             return !(client == null);
         }
@@ -410,7 +412,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
             if (string.IsNullOrEmpty(docProxy.Description))
                 throw new ArgumentException("Error uploading document to ACS.  The document description is invalid or missing.", "Description");
             if (string.IsNullOrEmpty(docProxy.MimeType))
-                throw new ArgumentException("Error uploading document to ACS.  The document description is invalid or missing.", "Type");
+                throw new ArgumentException("Error uploading document to ACS.  The document mime type is invalid or missing.", "Type");
             docProxy.DocumentId = _Service.UploadDocument(SessionContext, docProxy.FileName, docProxy.Description, docProxy.MimeType, docProxy.Data); 
             return ExecuteAddUpdateDocument(clientId, docProxy);
         }
@@ -426,7 +428,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
             if (string.IsNullOrEmpty(docProxy.Description))
                 throw new ArgumentException("Error uploading document to ACS.  The document description is invalid or missing.", "Description");
             if (string.IsNullOrEmpty(docProxy.MimeType))
-                throw new ArgumentException("Error uploading document to ACS.  The document description is invalid or missing.", "Type");
+                throw new ArgumentException("Error uploading document to ACS.  The document mime type is invalid or missing.", "Type");
             docProxy.DocumentId = _Service.UploadDocument(SessionContext, docProxy.FileName, docProxy.Description, docProxy.MimeType, docProxy.Data);
             return ExecuteAddUpdateDocument(string.Empty, docProxy);
         }

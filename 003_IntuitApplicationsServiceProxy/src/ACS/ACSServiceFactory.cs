@@ -94,7 +94,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
       Trace.WriteLine( "Creating ACS Serice ; " + acsServiceUrl );
 
       if ( string.IsNullOrEmpty( acsServiceUrl ) )
-        throw new ArgumentNullException( "The ACS Service Url is invalid or missing.", "ACSServiceUrl" );
+        throw new ArgumentNullException( "ACSServiceUrl", "The ACS Service Url is invalid or missing." );
 
       // A new proxy is created on every Service read; nothing is cached.
       ACS acsService = new ACS();
@@ -110,6 +110,10 @@ namespace Intuit.Applications.ServiceProxy.ACS
     /// <returns></returns>
     private static Version GetACSVersion()
     {
+      // The mock has no version file beside it; it serves the major version this proxy requires.
+      if ( ServiceProxyFactory.Settings.ACSMockService )
+        return new Version( 3, 0 );
+
       // After the first successful read the cached value is returned without any request.
       if ( _ACSVersion != null )
         return _ACSVersion;

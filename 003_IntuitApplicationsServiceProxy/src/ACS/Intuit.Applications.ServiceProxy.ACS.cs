@@ -5,7 +5,7 @@
  * parameter order, to the base class. The base class writes the arguments into one wrapper element
  * and hands back the response values as an object array whose first entry is the typed result.
  * Each Async form lazily creates one cached SendOrPostCallback per operation, whose On...Completed
- * method rewraps the base completion data and passes it to the field checked there. CancelAsync
+ * method rewraps the base completion data and raises the operation's Completed event. CancelAsync
  * cancels pending Async calls by their userState.
  */
 #pragma warning disable 1591
@@ -86,14 +86,14 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Receives the base InvokeCompletedEventArgs. When cy is null nothing further happens.
+        /// Receives the base InvokeCompletedEventArgs. When getClientsModifiedSinceCompleted is null nothing further happens.
         /// Otherwise Results, Error, Cancelled and UserState are copied into
-        /// getClientsModifiedSinceCompletedEventArgs and passed to cy with this proxy as sender.
+        /// getClientsModifiedSinceCompletedEventArgs and passed to getClientsModifiedSinceCompleted with this proxy as sender.
         /// </summary>
         private void OngetClientsModifiedSinceOperationCompleted(object arg) {
-            if ((this.cy != null)) {
+            if ((this.getClientsModifiedSinceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cy(this, new getClientsModifiedSinceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClientsModifiedSinceCompleted(this, new getClientsModifiedSinceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -142,13 +142,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Skips everything when cz is null; otherwise it wraps the base completion data in
-        /// createOrderCompletedEventArgs for cz.
+        /// Skips everything when createOrderCompleted is null; otherwise it wraps the base completion data in
+        /// createOrderCompletedEventArgs for createOrderCompleted.
         /// </summary>
         private void OncreateOrderOperationCompleted(object arg) {
-            if ((this.cz != null)) {
+            if ((this.createOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cz(this, new createOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createOrderCompleted(this, new createOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -204,13 +204,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Passes the completion to da only when da is non-null, wrapped in
+        /// Passes the completion to getEmployeeByEmployeeIdAndFirmIdCompleted only when getEmployeeByEmployeeIdAndFirmIdCompleted is non-null, wrapped in
         /// getEmployeeByEmployeeIdAndFirmIdCompletedEventArgs.
         /// </summary>
         private void OngetEmployeeByEmployeeIdAndFirmIdOperationCompleted(object arg) {
-            if ((this.da != null)) {
+            if ((this.getEmployeeByEmployeeIdAndFirmIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.da(this, new getEmployeeByEmployeeIdAndFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeByEmployeeIdAndFirmIdCompleted(this, new getEmployeeByEmployeeIdAndFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -260,12 +260,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Hands the rewrapped completion to db when db is non-null.
+        /// Hands the rewrapped completion to getFirmByFirmIdCompleted when getFirmByFirmIdCompleted is non-null.
         /// </summary>
         private void OngetFirmByFirmIdOperationCompleted(object arg) {
-            if ((this.db != null)) {
+            if ((this.getFirmByFirmIdCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.db(this, new getFirmByFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmByFirmIdCompleted(this, new getFirmByFirmIdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -305,7 +305,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Starts the call without blocking; the result reaches dc through
+        /// Starts the call without blocking; the result reaches getEngagementsByClientIdAndSourceCompleted through
         /// OngetEngagementsByClientIdAndSourceOperationCompleted.
         /// </summary>
         public void getEngagementsByClientIdAndSourceAsync(acsSessionContextDTO arg0, string arg1, string arg2, object userState) {
@@ -319,13 +319,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Drops the completion when dc is null; otherwise it passes
-        /// getEngagementsByClientIdAndSourceCompletedEventArgs to dc.
+        /// Drops the completion when getEngagementsByClientIdAndSourceCompleted is null; otherwise it passes
+        /// getEngagementsByClientIdAndSourceCompletedEventArgs to getEngagementsByClientIdAndSourceCompleted.
         /// </summary>
         private void OngetEngagementsByClientIdAndSourceOperationCompleted(object arg) {
-            if ((this.dc != null)) {
+            if ((this.getEngagementsByClientIdAndSourceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dc(this, new getEngagementsByClientIdAndSourceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEngagementsByClientIdAndSourceCompleted(this, new getEngagementsByClientIdAndSourceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -369,12 +369,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Forwards to dd, if set, with getAllThinClientsCompletedEventArgs.
+        /// Forwards to getAllThinClientsCompleted, if set, with getAllThinClientsCompletedEventArgs.
         /// </summary>
         private void OngetAllThinClientsOperationCompleted(object arg) {
-            if ((this.dd != null)) {
+            if ((this.getAllThinClientsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dd(this, new getAllThinClientsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAllThinClientsCompleted(this, new getAllThinClientsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -417,12 +417,12 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Hands the rewrapped completion to de when de is non-null.
+        /// Hands the rewrapped completion to getEmployeeCompleted when getEmployeeCompleted is non-null.
         /// </summary>
         private void OngetEmployeeOperationCompleted(object arg) {
-            if ((this.de != null)) {
+            if ((this.getEmployeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.de(this, new getEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEmployeeCompleted(this, new getEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -459,7 +459,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Queues the save without blocking; the saved offering or error reaches df through
+        /// Queues the save without blocking; the saved offering or error reaches addUpdateOfferingCompleted through
         /// OnaddUpdateOfferingOperationCompleted.
         /// </summary>
         public void addUpdateOfferingAsync(acsSessionContextDTO arg0, acsOfferingDTO arg1, object userState) {
@@ -472,13 +472,13 @@ namespace Intuit.Applications.ServiceProxy.ACS {
         }
         
         /// <summary>
-        /// Skips everything when df is null; otherwise it passes
-        /// addUpdateOfferingCompletedEventArgs to df.
+        /// Skips everything when addUpdateOfferingCompleted is null; otherwise it passes
+        /// addUpdateOfferingCompletedEventArgs to addUpdateOfferingCompleted.
         /// </summary>
         private void OnaddUpdateOfferingOperationCompleted(object arg) {
-            if ((this.df != null)) {
+            if ((this.addUpdateOfferingCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.df(this, new addUpdateOfferingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addUpdateOfferingCompleted(this, new addUpdateOfferingCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -91,8 +91,10 @@ namespace Intuit.Applications.TIP.Inputs
 
     /// <summary>
     /// Filter options when retrieving prior year values. Based on which flags are set
-    /// a different filter criteria is applied.
+    /// a different filter criteria is applied. The second name of each flag is the one that
+    /// TIPEngine uses.
     /// </summary>
+    [System.Flags]
     public enum PriorYearFilterOptions : short
     {
         /// <summary>
@@ -111,16 +113,19 @@ namespace Intuit.Applications.TIP.Inputs
         /// keys are not compared.
         /// </summary>
         ExactMatch = 2,
+        NoIssuer = ExactMatch,
 
         /// <summary>
         /// Bypass the filtering for taxpayer or spouse.
         /// </summary>
         BypassPayerAssignment = 4,
+        NoEnityId = BypassPayerAssignment,
 
         /// <summary>
         /// Search using issuer name only
         /// </summary>
         IssuerNameOnly = 8,
+        IssuerName = IssuerNameOnly,
 
         /// <summary>
         /// Search using issuer name and id

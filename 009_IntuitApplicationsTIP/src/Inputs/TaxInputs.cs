@@ -211,7 +211,7 @@ namespace Intuit.Applications.TIP.Inputs
                     // This is plain string equality: an entity id equal to SpouseSSN makes Spouse
                     // and anything else makes TaxPayer; when both are null, the issuer is also
                     // assigned Spouse.
-                    value.PayerAssignment = (value.EntityId == SpouseSSN) ? PayerAssignment.Spouse : PayerAssignment.TaxPayer;
+                    value.PayerAssignment = (value.EntityId == SpouseSSN) ? PayerAssignment.Spouse : PayerAssignment.Taxpayer;
                     Issuers.Add(value);
                     break;
                 // This is to fix a bug.  Caller may have already created the issuer and there
@@ -314,7 +314,7 @@ namespace Intuit.Applications.TIP.Inputs
             switch (priorValueCount)
             {
                 case 0:
-                    value.PayerAssignment = (value.EntityId == SpouseSSN) ? PayerAssignment.Spouse : PayerAssignment.TaxPayer;
+                    value.PayerAssignment = (value.EntityId == SpouseSSN) ? PayerAssignment.Spouse : PayerAssignment.Taxpayer;
                     PriorYearValues.Add(value);
                     break;
             }

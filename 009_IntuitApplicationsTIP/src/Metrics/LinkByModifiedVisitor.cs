@@ -36,7 +36,7 @@ namespace Intuit.Applications.TIP.Metrics
         public void Visit(SourceDocument sourceDocument)
         {    
             // Documents with no prior-year link send no record.
-            if (sourceDocument.PriorYearLinkBy == PriorYearLinkBy.None)
+            if (sourceDocument.PriorYearLinkBy == PriorYearLinkBy.NoChange)
                 return;
 
             string customerAccountNumber = Configuration.Instance.CustomerAccountNumber;

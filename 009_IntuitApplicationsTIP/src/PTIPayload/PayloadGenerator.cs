@@ -399,8 +399,11 @@ namespace Intuit.Applications.TIP.PTIPayload
             {
                 //  Quit the Excel application.
                 _XLSApplication.Quit();
-                //  Release the native object explicity.
-                System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_XLSApplication);
+                //  Release the native object explicity (a managed stand-in has none).
+                if (System.Runtime.InteropServices.Marshal.IsComObject(_XLSApplication))
+                {
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_XLSApplication);
+                }
                 //  Clear our handle so we don't try to Quit it again.
                 _XLSApplication = null;
             }
@@ -725,6 +728,7 @@ namespace Intuit.Applications.TIP.PTIPayload
                 // OutputImagePage is copied from the source document, so every copy of the
                 // document refers to the same page.
                 recResult.OutputImagePage = document.OutputImagePage;
+                recResult.OutputImagePageSpecified = true;
 
                 //  Update the issuer name, ID and IssuerID.
                 UpdateIssuerPayerFields(document, recResult);

@@ -22,7 +22,7 @@ namespace Intuit.Applications.TIP.Session
         /// <summary>
         /// Reference to the image retriever object
         /// </summary>
-        private Image.IImageRetriever _ImageRetriever;
+        private Intuit.Applications.TIP.Image.IImageRetriever _ImageRetriever;
 
         /// <summary>
         /// Value indicating whether the field has been reviewed
@@ -207,7 +207,7 @@ namespace Intuit.Applications.TIP.Session
         /// Sets the image retriever instance that is used to get field images
         /// </summary>
         /// <param name="imageRetriever">The image retriever.</param>
-        public void SetImageRetriever(Image.IImageRetriever imageRetriever)
+        public void SetImageRetriever(Intuit.Applications.TIP.Image.IImageRetriever imageRetriever)
         {
             if (imageRetriever == null)
             {

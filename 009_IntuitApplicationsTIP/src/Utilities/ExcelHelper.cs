@@ -1,6 +1,7 @@
 /*
  * Reports whether Excel can be automated: the interop assembly must load from this assembly's
- * folder and an Excel application object must start; any failure gives false.
+ * folder and an Excel application object must start; any failure gives false. Only a COM object
+ * is released through Marshal (a managed replacement of the interop assembly has none).
  */
 #region
 
@@ -27,7 +28,10 @@ namespace Intuit.Applications.TIP.Utilities
                 // The instance is quit and its COM reference released immediately after creation.
                 var excelApp = new ApplicationClass();
                 excelApp.Quit();
-                Marshal.FinalReleaseComObject(excelApp);
+                if (Marshal.IsComObject(excelApp))
+                {
+                    Marshal.FinalReleaseComObject(excelApp);
+                }
 
                 return true;
             }

@@ -32,6 +32,8 @@ static class Program
             {
                 while (ex is TargetInvocationException && ex.InnerException != null) ex = ex.InnerException;
                 Console.WriteLine("! " + ex.GetType().FullName + ": " + ex.Message);
+                for (var inner = ex.InnerException; inner != null; inner = inner.InnerException)
+                    Console.WriteLine("!   from " + inner.GetType().FullName + ": " + inner.Message);
             }
         }
         return 0;

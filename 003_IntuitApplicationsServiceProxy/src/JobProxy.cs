@@ -5,7 +5,7 @@
  * with 0 and an unset time with the default DateTime, so readers never see null scalar values.
  * CopyFrom(IJobProxy) copies another job and builds new DocumentProxy objects rather than sharing
  * the source's. Both overloads clear the map and both lists first, so each call fully replaces
- * earlier content.
+ * earlier content. CopyTo(desJobVO) writes every value back, the time in UTC.
  */
 using System;
 using System.Collections.Generic;
@@ -64,7 +64,50 @@ namespace Intuit.Applications.ServiceProxy
 
       public void CopyTo(desJobVO jobVO)
       {
-         throw new NotImplementedException("IJobProxy.CopyTo not currently implemented.");
+         jobVO.entityId = this.JobId;
+         jobVO.client = new desClientVO();
+         jobVO.client.acsClientId = this.ClientId;
+         jobVO.acsEngagementId = this.EngagementId;
+         jobVO.processingType = this.ProcessingType;
+         // NONE is no status of the service: a new job goes without one.
+         jobVO.jobStatus = this.Status != DESJobStatus.NONE ? this.Status.ToString() : null;
+         jobVO.errorCode = this.ErrorCode;
+         jobVO.errorCodeSpecified = true;
+         jobVO.tryCount = this.TryCount;
+         jobVO.tryCountSpecified = true;
+         jobVO.desSubmittedTimeSpecified = this.SubmittedTime != new DateTime();
+         jobVO.desSubmittedTime = this.SubmittedTime.ToUniversalTime();
+         List<desJobExtraInfoVO> extraInfo = new List<desJobExtraInfoVO>();
+         foreach (KeyValuePair<string, string> entry in this.ExtraInfo)
+         {
+            desJobExtraInfoVO extraInfoVO = new desJobExtraInfoVO();
+            extraInfoVO.configName = entry.Key;
+            extraInfoVO.configValue = entry.Value;
+            extraInfo.Add(extraInfoVO);
+         }
+         jobVO.jobExtraInformation = extraInfo.ToArray();
+         List<desInputDocVO> inputDocs = new List<desInputDocVO>();
+         foreach (IDocumentProxy inputDocument in this.InputDocuments)
+         {
+            desInputDocVO inputDocumentVO = new desInputDocVO();
+            inputDocumentVO.entityId = inputDocument.DocumentId;
+            inputDocumentVO.name = inputDocument.FileName;
+            inputDocumentVO.docSize = inputDocument.Size;
+            inputDocumentVO.mimeType = inputDocument.MimeType;
+            inputDocs.Add(inputDocumentVO);
+         }
+         jobVO.inputDocs = inputDocs.ToArray();
+         List<desResultDocVO> resultDocs = new List<desResultDocVO>();
+         foreach (IDocumentProxy resultDocument in this.ResultDocuments)
+         {
+            desResultDocVO resultDocumentVO = new desResultDocVO();
+            resultDocumentVO.entityId = resultDocument.DocumentId;
+            resultDocumentVO.name = resultDocument.FileName;
+            resultDocumentVO.docSize = resultDocument.Size;
+            resultDocumentVO.mimeType = resultDocument.MimeType;
+            resultDocs.Add(resultDocumentVO);
+         }
+         jobVO.resultDocs = resultDocs.ToArray();
       }
 
       public void CopyFrom(desJobVO jobVO)

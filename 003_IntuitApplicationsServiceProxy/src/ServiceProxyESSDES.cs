@@ -1,45 +1,82 @@
 /*
- * The e-signature (ESS) and document-exchange (DES) members of ServiceProxy. Their service clients
- * are not in the build yet, so each member refuses with NotImplementedException.
+ * The e-signature (ESS) and document-exchange (DES) members of ServiceProxy. Each goes through one
+ * ESSIntegration or DESIntegration, made on first use and handed the current account-service
+ * session through its GetSessionContext event; errors are translated as the account-service ones.
+ * DownloadJob fetches the content of each result document from the account service.
  */
 using System;
 using System.Collections.Generic;
+using Intuit.Applications.ServiceProxy.DES;
+using Intuit.Applications.ServiceProxy.ESS;
 
 namespace Intuit.Applications.ServiceProxy
 {
     internal partial class ServiceProxy
     {
-        private static Exception NotYetAvailable(string service)
+        private ESSIntegration _ESS;
+        private DESIntegration _DES;
+
+        private ESSIntegration ESSService
         {
-            return new NotImplementedException("The " + service + " client is not in this build.");
+            get
+            {
+                if (_ESS == null)
+                {
+                    _ESS = new ESSIntegration();
+                    _ESS.GetSessionContext += () => ACSService.SessionContext;
+                }
+                return _ESS;
+            }
         }
 
-        public IJobProxy SubmitJob(IJobProxy jobProxy) { throw NotYetAvailable("DES"); }
+        private DESIntegration DESService
+        {
+            get
+            {
+                if (_DES == null)
+                {
+                    _DES = new DESIntegration();
+                    _DES.GetSessionContext += () => ACSService.SessionContext;
+                }
+                return _DES;
+            }
+        }
 
-        public IJobProxy DownloadJob(string jobId) { throw NotYetAvailable("DES"); }
+        public IJobProxy SubmitJob(IJobProxy jobProxy) { return Execute(() => DESService.SubmitJob(jobProxy)); }
 
-        public void MarkJobDownloaded(string jobId) { throw NotYetAvailable("DES"); }
+        public IJobProxy DownloadJob(string jobId)
+        {
+            return Execute(() =>
+            {
+                IJobProxy job = DESService.DownloadJob(jobId);
+                foreach (IDocumentProxy result in job.ResultDocuments)
+                    result.Data = ACSService.DownloadDocument(result.DocumentId).Data;
+                return job;
+            });
+        }
 
-        public void MarkJobDownloaded(IList<string> jobIds) { throw NotYetAvailable("DES"); }
+        public void MarkJobDownloaded(string jobId) { Execute(() => DESService.MarkJobDownloaded(new List<string> { jobId })); }
 
-        public IJobProxy GetJobStatus(string jobId) { throw NotYetAvailable("DES"); }
+        public void MarkJobDownloaded(IList<string> jobIds) { Execute(() => DESService.MarkJobDownloaded(jobIds)); }
 
-        public IList<IJobProxy> GetJobStatuses(IStatusQueryProxy statusQuery) { throw NotYetAvailable("DES"); }
+        public IJobProxy GetJobStatus(string jobId) { return Execute(() => DESService.GetJobStatus(jobId)); }
 
-        public IInviteUsersResponseProxy InviteUsers(IInviteProxy inviteProxy) { throw NotYetAvailable("DES"); }
+        public IList<IJobProxy> GetJobStatuses(IStatusQueryProxy statusQuery) { return Execute(() => DESService.GetJobStatuses(statusQuery)); }
 
-        public ISignatureRequestProxy ExecuteSignatureRequest(ISignatureRequestInfoProxy sigRequestInfoProxy) { throw NotYetAvailable("ESS"); }
+        public IInviteUsersResponseProxy InviteUsers(IInviteProxy inviteProxy) { return Execute(() => DESService.InviteUsers(inviteProxy)); }
 
-        public void CancelSignatureRequest(string taxReturnGuid) { throw NotYetAvailable("ESS"); }
+        public ISignatureRequestProxy ExecuteSignatureRequest(ISignatureRequestInfoProxy sigRequestInfoProxy) { return Execute(() => ESSService.ExecuteSignatureRequest(sigRequestInfoProxy)); }
 
-        public void CancelSignatureRequestExt(ICancelSignatureRequestInfoProxy cancelSigRequestInfoProxy) { throw NotYetAvailable("ESS"); }
+        public void CancelSignatureRequest(string taxReturnGuid) { Execute(() => ESSService.CancelSignatureRequest(taxReturnGuid)); }
 
-        public IUpdatedSignatureDataResponseProxy GetUpdatedSignatureDataInfo(bool forceAll, int taxYear) { throw NotYetAvailable("ESS"); }
+        public void CancelSignatureRequestExt(ICancelSignatureRequestInfoProxy cancelSigRequestInfoProxy) { Execute(() => ESSService.CancelSignatureRequestExt(cancelSigRequestInfoProxy)); }
 
-        public IUpdatedSignatureDataResponseProxy GetUpdatedSignatureDataInfo(bool forceAll) { throw NotYetAvailable("ESS"); }
+        public IUpdatedSignatureDataResponseProxy GetUpdatedSignatureDataInfo(bool forceAll, int taxYear) { return Execute(() => ESSService.GetUpdatedSignatureDataInfo(forceAll, taxYear)); }
 
-        public ISignatureDataInfoProxy GetSignatureDataInfo(string taxReturnGuid) { throw NotYetAvailable("ESS"); }
+        public IUpdatedSignatureDataResponseProxy GetUpdatedSignatureDataInfo(bool forceAll) { return Execute(() => ESSService.GetUpdatedSignatureDataInfo(forceAll)); }
 
-        public void MarkSignaturesDownloaded(List<string> sigIds) { throw NotYetAvailable("ESS"); }
+        public ISignatureDataInfoProxy GetSignatureDataInfo(string taxReturnGuid) { return Execute(() => ESSService.GetSignatureDataInfo(taxReturnGuid)); }
+
+        public void MarkSignaturesDownloaded(List<string> sigIds) { Execute(() => ESSService.MarkSignaturesDownloaded(sigIds)); }
     }
 }

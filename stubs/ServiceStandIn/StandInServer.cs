@@ -1,11 +1,19 @@
 /*
- * Stand-in for the online servers that the service proxy (003) calls: the account service (ACS:
- * its version file, its SOAP operations, document upload and download). A plain local HTTP server
- * on 127.0.0.1 that keeps in memory what it is sent. It opens sessions only for a token computed
- * as the proxy computes it, and keeps each firm's records apart. As a billing stand-in it sells
- * nothing: a firm owns only the entitlements it wrote itself, prepaid balances are empty and every
- * order is refused as not authorized.
+ * Stand-in for the online servers that the service proxy (003) and the billing part (004) call:
+ * the account service (ACS: its version file, its SOAP operations, document upload and download),
+ * the e-signature service (ESS), the document-exchange service (DES, with its mailer) and the
+ * card-token service. A plain local HTTP server on 127.0.0.1 that keeps in memory what it is sent.
+ * It opens sessions only for a token computed as the proxy computes it, and keeps each firm's
+ * records apart. As a billing stand-in it sells nothing: a firm owns only the entitlements it wrote
+ * itself, prepaid balances are empty and every order is refused as not authorized.
+ * ESS keeps signature requests and their states (new, cancelled; signature ids marked downloaded):
+ * nobody signs. DES keeps jobs; it cannot read documents, so a submitted job moves on to
+ * RECEIVEDRESULTS, with its input documents as its result documents, the first time it is read
+ * (status, query or download). The mailer keeps each invitation and answers with a request id.
+ * The card-token service answers a token for a well-formed card number (13-16 digits, Luhn check)
+ * and an error otherwise.
  *   GET/HEAD /acs-core-war/version.txt   POST /acs-soap/soap   POST /acs-upload   GET /acs-download
+ *   POST /ess-core/ESSSOAPBean   POST /des-core/DESSOAPBean   POST /TokenServiceHTTPS
  */
 using System;
 using System.Collections.Generic;
@@ -21,6 +29,11 @@ namespace ServiceStandIn
     public class StandInServer : IDisposable
     {
         private const string AcsNs = "com.intuit.services.acs.soap";
+        private const string EssNs = "http://soap.service.ess.services.intuit.com/";
+        private const string DesNs = "http://soap.service.des.services.intuit.com/";
+        private static readonly XNamespace TokenNs = "http://sdsa.example/ias/sdsa-token/wsdl/1.0";
+        private static readonly XNamespace TokenCommonNs = "http://sdsa.example/ias/sdsa-common/1.0";
+        private static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
         private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
         // A record as sent by the client, the firm that wrote it and the record it belongs to.
@@ -38,6 +51,9 @@ namespace ServiceStandIn
         private readonly Dictionary<string, Dictionary<string, Record>> _Store = new Dictionary<string, Dictionary<string, Record>>();
         private readonly Dictionary<string, byte[]> _Contents = new Dictionary<string, byte[]>();
         private readonly Dictionary<string, Func<List<XElement>, string, object>> _AcsOps;
+        private readonly Dictionary<string, Func<List<XElement>, string, object>> _EssOps;
+        private readonly Dictionary<string, Func<List<XElement>, string, object>> _DesOps;
+        private readonly Dictionary<string, string> _Tokens = new Dictionary<string, string>();
 
         public StandInServer(int port)
         {
@@ -73,6 +89,30 @@ namespace ServiceStandIn
                 { "getDocumentByDocumentId", (a, f) => Get("document", f, a[1].Value) },
                 { "addUpdateDocument", (a, f) => UpdateDocument(f, a[1], a[2].Value) },
             };
+            _EssOps = new Dictionary<string, Func<List<XElement>, string, object>>
+            {
+                { "executeSignatureRequest", (a, f) => ExecuteSignatureRequest(f, a[1]) },
+                // Cancelling a request that is not there succeeds.
+                { "cancelSignatureRequest", (a, f) => CancelSignatures(f, r => Val(r.Data, "taxReturnId") == a[1].Value) },
+                { "cancelSignatureRequestExt", (a, f) => CancelSignatures(f, r => new[] { "planId", "planEIN", "taxYear" }
+                    .All(n => string.IsNullOrEmpty(Val(a[1], n)) || Val(a[1], n) == Val(r.Data, n))) },
+                { "getSignatureDataInfo", (a, f) => SignatureData(Find("signature", f, r => Val(r.Data, "taxReturnId") == a[1].Value).FirstOrDefault()) },
+                { "getUpdatedSignatureDataInfo", (a, f) => UpdatedSignatureData(f, a[1].Value == "true", null) },
+                { "getUpdatedSignatureDataInfoExt", (a, f) => UpdatedSignatureData(f, Val(a[1], "forceAll") == "true", Val(a[1], "taxYear")) },
+                { "markSignaturesDownloaded", (a, f) => { DownloadedSignatures.AddRange(a[1].Elements("signatureIds").Select(e => e.Value)); return null; } },
+            };
+            _DesOps = new Dictionary<string, Func<List<XElement>, string, object>>
+            {
+                { "submitJob", (a, f) => SubmitJob(f, a[1].Value, a[2]) },
+                { "getJobStatus", (a, f) => Job(f, a[1].Value) },
+                { "getJobStatuses", (a, f) => Find("job", f, r => true).Select(Advance).Where(r => Matches(a[1], "jobStatuses", Val(r.Data, "jobStatus"))
+                    && Matches(a[1], "jobIds", Val(r.Data, "entityId")) && Matches(a[1], "adapterIds", r.Owner)
+                    && Matches(a[1], "clientIds", Val(r.Data.Element("client"), "acsClientId"))).ToList() },
+                { "downloadJob", (a, f) => Job(f, a[1].Value) },
+                { "markJobsDownloaded", (a, f) => { foreach (XElement id in a[1].Elements("jobIds")) Set(Job(f, id.Value).Data, "jobStatus", "DOWNLOADED"); return null; } },
+                { "sendMailer", (a, f) => SendMailer(f, a[1]) },
+            };
+            DownloadedSignatures = new List<string>();
             _Listener.Prefixes.Add(BaseUrl);
             _Listener.Start();
             _Listener.BeginGetContext(OnRequest, null);
@@ -84,6 +124,8 @@ namespace ServiceStandIn
         public string AcsVersion { get; set; }
         /// <summary>The names of the operations received, in order.</summary>
         public List<string> Calls { get; private set; }
+        /// <summary>The signature ids marked downloaded, in order.</summary>
+        public List<string> DownloadedSignatures { get; private set; }
 
         public void Dispose()
         {
@@ -120,7 +162,13 @@ namespace ServiceStandIn
             if (path.EndsWith("/acs-core-war/version.txt"))
                 Reply(response, 200, "text/plain", Encoding.ASCII.GetBytes("acs:" + AcsVersion + " account service stand-in:local\n"));
             else if (path.EndsWith("/acs-soap/soap"))
-                HandleSoap(XDocument.Load(request.InputStream), response);
+                HandleSoap(XDocument.Load(request.InputStream), response, _AcsOps, AcsNs);
+            else if (path.EndsWith("/ess-core/ESSSOAPBean"))
+                HandleSoap(XDocument.Load(request.InputStream), response, _EssOps, EssNs);
+            else if (path.EndsWith("/des-core/DESSOAPBean"))
+                HandleSoap(XDocument.Load(request.InputStream), response, _DesOps, DesNs);
+            else if (path.EndsWith("/TokenServiceHTTPS"))
+                Tokenize(XDocument.Load(request.InputStream), response);
             else if (path.EndsWith("/acs-upload"))
                 Upload(request, response);
             else if (path.EndsWith("/acs-download"))
@@ -138,7 +186,7 @@ namespace ServiceStandIn
             response.OutputStream.Close();
         }
 
-        private void HandleSoap(XDocument envelope, HttpListenerResponse response)
+        private void HandleSoap(XDocument envelope, HttpListenerResponse response, Dictionary<string, Func<List<XElement>, string, object>> ops, string ns)
         {
             XElement call = envelope.Root.Element(Soap + "Body").Elements().First();
             string op = call.Name.LocalName;
@@ -147,7 +195,7 @@ namespace ServiceStandIn
             try
             {
                 Func<List<XElement>, string, object> handler;
-                if (!_AcsOps.TryGetValue(op, out handler))
+                if (!ops.TryGetValue(op, out handler))
                     throw new Fault("ACSException", "Operation not served by the stand-in: " + op);
                 // Arguments by name: one the client left out (a null value) reads as empty.
                 List<XElement> args = Enumerable.Range(0, 8).Select(i => call.Element("arg" + i) ?? new XElement("arg" + i)).ToList();
@@ -157,7 +205,7 @@ namespace ServiceStandIn
                     : result is XElement ? new[] { (XElement)result }
                     : result is IEnumerable<Record> ? ((IEnumerable<Record>)result).Select(r => r.Data)
                     : result as IEnumerable<XElement> ?? new XElement[0];
-                body = new XElement(XName.Get(op + "Response", AcsNs), items.Select(i => new XElement("return", i.Elements())));
+                body = new XElement(XName.Get(op + "Response", ns), items.Select(i => new XElement("return", i.Elements())));
             }
             catch (Fault fault)
             {
@@ -359,6 +407,130 @@ namespace ServiceStandIn
             if (Get("document", firm, id) == null)
                 throw new Fault("ACSEntityNotFoundException", "document " + id + " does not exist.");
             Reply(response, 200, "application/octet-stream", _Contents[id]);
+        }
+
+        private object ExecuteSignatureRequest(string firm, XElement request)
+        {
+            if (string.IsNullOrEmpty(Val(request, "taxReturnId")) || !request.Elements("signeeInfo").Any(e => !string.IsNullOrEmpty(Val(e, "signeeEmail"))))
+                throw new Fault("ACSDependencyException", "A signature request needs a tax return id and a signee with an e-mail address.");
+            // A new request for a return replaces the earlier one.
+            foreach (Record old in Find("signature", firm, r => Val(r.Data, "taxReturnId") == Val(request, "taxReturnId")))
+                Table("signature").Remove(Val(old.Data, "entityId"));
+            request.Elements("entityId").Remove();
+            request.Add(new XElement("requestState", "NEW"), new XElement("reviewInfoState", "PENDING"), new XElement("updated", true));
+            XElement stored = Save("signature", firm, request, null).Data;
+            return new XElement("request", new XElement("activeReturnInfoId", Guid.NewGuid().ToString()), new XElement("planEIN", Val(stored, "planEIN")),
+                new XElement("planId", Val(stored, "planId")), new XElement("requestId", Val(stored, "entityId")), new XElement("taxReturnId", Val(stored, "taxReturnId")));
+        }
+
+        private object CancelSignatures(string firm, Func<Record, bool> match)
+        {
+            foreach (Record record in Find("signature", firm, match))
+                foreach (string name in new[] { "requestState", "reviewInfoState" })
+                    Set(Set(record.Data, name, "CANCELED"), "updated", "true");
+            return null;
+        }
+
+        // The request's signature data: the invitation went out, and nobody has signed.
+        private static XElement SignatureData(Record record)
+        {
+            if (record == null)
+                return new XElement("data");
+            return new XElement("data", new XElement("inviteState", "SUCCEEDED"), new XElement("requestState", Val(record.Data, "requestState")),
+                new XElement("reviewInfoState", Val(record.Data, "reviewInfoState")),
+                record.Data.Elements("signeeInfo").Select(s => new XElement("signeeSignatureDatas", new XElement("signeeInfo", s.Elements()))),
+                new XElement("taxReturnId", Val(record.Data, "taxReturnId")));
+        }
+
+        // All requests (of the tax year, if given), or those changed since the last such call.
+        private object UpdatedSignatureData(string firm, bool forceAll, string taxYear)
+        {
+            List<Record> found = Find("signature", firm, r => (forceAll || Val(r.Data, "updated") == "true") && (taxYear == null || Val(r.Data, "taxYear") == taxYear));
+            List<XElement> data = found.Select(SignatureData).ToList();
+            found.ForEach(r => Set(r.Data, "updated", "false"));
+            return data;
+        }
+
+        private object SubmitJob(string firm, string adapterId, XElement job)
+        {
+            if (!job.Elements("inputDocs").Any())
+                throw new Fault("ACSDependencyException", "A job needs an input document.");
+            foreach (XElement input in job.Elements("inputDocs"))
+                if (Get("document", firm, Val(input, "entityId")) == null)
+                    throw new Fault("ACSEntityNotFoundException", "document " + Val(input, "entityId") + " was not uploaded.");
+            job.Elements("resultDocs").Remove();
+            job.Elements("entityId").Remove();
+            Set(Set(Set(job, "jobStatus", "SUBMITTED"), "desSubmittedTime", Stamp(DateTime.UtcNow)), "tryCount", "0");
+            return Save("job", firm, job, adapterId);
+        }
+
+        // A submitted job is finished when it is read: its input documents come back as its results.
+        private static Record Advance(Record job)
+        {
+            if (Val(job.Data, "jobStatus") == "SUBMITTED")
+            {
+                job.Data.Add(job.Data.Elements("inputDocs").Select(d => new XElement("resultDocs", d.Elements())).ToList());
+                Set(job.Data, "jobStatus", "RECEIVEDRESULTS");
+            }
+            return job;
+        }
+
+        private Record Job(string firm, string jobId)
+        {
+            Record job = Get("job", firm, jobId);
+            if (job == null)
+                throw new Fault("ACSEntityNotFoundException", "job " + jobId + " does not exist.");
+            return Advance(job);
+        }
+
+        // An empty list in the query does not filter.
+        private static bool Matches(XElement query, string list, string value)
+        {
+            return !query.Elements(list).Any() || query.Elements(list).Any(e => e.Value == value);
+        }
+
+        private object SendMailer(string firm, XElement invitation)
+        {
+            if (!invitation.Elements("clientList").Any() || invitation.Elements("clientList").Any(c => string.IsNullOrEmpty(Val(c, "emailId"))))
+                throw new Fault("ACSDependencyException", "An invitation needs clients with e-mail addresses.");
+            Record kept = Save("invitation", firm, invitation, null);
+            return new XElement("response", new XElement("message", invitation.Elements("clientList").Count() + " invitation(s) queued."),
+                new XElement("requestId", Val(kept.Data, "entityId")), new XElement("status", "SUCCESS"));
+        }
+
+        // The card-token service: a token for a well-formed card number, an error otherwise.
+        private void Tokenize(XDocument envelope, HttpListenerResponse response)
+        {
+            Calls.Add("Tokenize");
+            XElement card = envelope.Descendants().FirstOrDefault(e => e.Name.LocalName == "CC");
+            string number = card == null ? string.Empty : card.Value.Trim();
+            XElement answer;
+            if (number.Length >= 13 && number.Length <= 16 && number.All(char.IsDigit) && LuhnValid(number))
+            {
+                if (!_Tokens.ContainsKey(number))
+                    _Tokens[number] = Guid.NewGuid().ToString("N").ToUpperInvariant();
+                answer = new XElement(TokenCommonNs + "CCToken", _Tokens[number]);
+            }
+            else
+                answer = new XElement(TokenCommonNs + "Error", "invalid card number");
+            XElement token = new XElement(TokenNs + "Token", new XAttribute(Xsi + "type", "c:CreditCardDataType"),
+                new XAttribute(XNamespace.Xmlns + "c", TokenCommonNs), new XElement(TokenCommonNs + "CC", number), answer);
+            XDocument reply = new XDocument(new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XAttribute(XNamespace.Xmlns + "xsi", Xsi),
+                new XElement(Soap + "Body", new XElement(TokenNs + "TokenizeResponse", new XAttribute("xmlns", TokenNs.NamespaceName), token))));
+            Reply(response, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(reply.ToString(SaveOptions.DisableFormatting)));
+        }
+
+        private static bool LuhnValid(string number)
+        {
+            int sum = 0;
+            for (int i = 0; i < number.Length; i++)
+            {
+                int digit = number[number.Length - 1 - i] - '0';
+                if (i % 2 == 1)
+                    digit = digit * 2 > 9 ? digit * 2 - 9 : digit * 2;
+                sum += digit;
+            }
+            return sum % 10 == 0;
         }
     }
 }

@@ -36,6 +36,9 @@ namespace Intuit.Applications.ServiceProxy.Tests
             s.ACSSessionDuration = 30;
             s.ACSRenewThreshhold = 5;
             s.ConnectivityTimeout = 10;
+            s.ESSServiceUrl = Server.BaseUrl + "ess-core/ESSSOAPBean";
+            s.DESServiceUrl = Server.BaseUrl + "des-core/DESSOAPBean";
+            s.DESAdapterId = "EMC";
         }
 
         public static ILicenseProxy License()

@@ -1,8 +1,10 @@
 /*
  * The e-signature service's value objects and state enums that the signature proxies map to and
  * from (SignatureRequestInfoProxy, SigneeInfoProxy, EMailInfoProxy, CancelSignatureRequestInfoProxy,
- * SignatureRequestProxy, SignatureDataInfoProxy, SigneeSignatureDataProxy, SignatureProxy). The
- * enum members carry the names of the proxies' own enums, which parse them by name.
+ * SignatureRequestProxy, SignatureDataInfoProxy, SigneeSignatureDataProxy, SignatureProxy), the
+ * request values of ESSIntegration (updatedSigDataRequestVO, signaturesDownloadedVO) and this
+ * service's own copy of the account-service session context, which ESSIntegration fills field by
+ * field. The enum members carry the names of the proxies' own enums, which parse them by name.
  */
 namespace Intuit.Applications.ServiceProxy.ESS
 {
@@ -95,6 +97,44 @@ namespace Intuit.Applications.ServiceProxy.ESS
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public string planId;
         [XmlElement(Form = XmlSchemaForm.Unqualified)] public int taxYear;
         [XmlIgnore] public bool taxYearSpecified;
+    }
+
+    [GeneratedCode("wsdl", "2.0.50727.1432"), Serializable, XmlType(Namespace = "http://soap.service.ess.services.intuit.com/")]
+    [XmlInclude(typeof(acsSessionContextDTO))]
+    public abstract class abstractDomainObject
+    {
+    }
+
+    [GeneratedCode("wsdl", "2.0.50727.1432"), Serializable, XmlType(Namespace = "http://soap.service.ess.services.intuit.com/")]
+    public class acsSessionContextDTO : abstractDomainObject
+    {
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string ACSAppId;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string ACSFirmId;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string ACSSessionId;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string ACSTicket;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string ACSUserId;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string IAMAuthId;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string IAMRealmId;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public string IAMTicket;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public DateTime IAMTicketLastValidated;
+        [XmlIgnore] public bool IAMTicketLastValidatedSpecified;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public DateTime issued;
+        [XmlIgnore] public bool issuedSpecified;
+    }
+
+    [GeneratedCode("wsdl", "2.0.50727.1432"), Serializable, XmlType(Namespace = "http://soap.service.ess.services.intuit.com/")]
+    public class updatedSigDataRequestVO
+    {
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public bool forceAll;
+        [XmlIgnore] public bool forceAllSpecified;
+        [XmlElement(Form = XmlSchemaForm.Unqualified)] public int taxYear;
+        [XmlIgnore] public bool taxYearSpecified;
+    }
+
+    [GeneratedCode("wsdl", "2.0.50727.1432"), Serializable, XmlType(Namespace = "http://soap.service.ess.services.intuit.com/")]
+    public class signaturesDownloadedVO
+    {
+        [XmlElement("signatureIds", Form = XmlSchemaForm.Unqualified, IsNullable = true)] public string[] signatureIds;
     }
 
     [GeneratedCode("wsdl", "2.0.50727.1432"), Serializable, XmlType(Namespace = "http://soap.service.ess.services.intuit.com/")]

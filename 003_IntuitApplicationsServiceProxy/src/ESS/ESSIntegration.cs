@@ -48,7 +48,7 @@ namespace Intuit.Applications.ServiceProxy.ESS
                 // a session handler. A missing handler is reported as ArgumentNullException rather
                 // than InvalidOperationException.
                 if (_getSessionContext == null)
-                    throw new ArgumentNullException("GetSessionContext", "Error getting the DES session context.  The event handler is invalid or missing.");
+                    throw new ArgumentNullException("GetSessionContext", "Error getting the ESS session context.  The event handler is invalid or missing.");
 
                 // The handler runs again on every call, so each request uses whatever session the
                 // handler returns at that moment.

@@ -132,13 +132,13 @@ namespace Intuit.Applications.TIPSL
             // ImportPreviewResult and TIPResult need not line up; only matching cases matter.
             switch ( result )
             {
-                case ImportPreviewResult.Cancel:
+                case ImportPreviewResult.CloseWithoutSaving:
                     return TIPResult.Cancel;
                 case ImportPreviewResult.Import:
                     return TIPResult.Import;
                 case ImportPreviewResult.Save:
                     return TIPResult.Save;
-                case ImportPreviewResult.Delete:
+                case ImportPreviewResult.Decline:
                     return TIPResult.Delete;
                 case ImportPreviewResult.Empty:
                     return TIPResult.Empty;

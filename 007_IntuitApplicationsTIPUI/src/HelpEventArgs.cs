@@ -1,9 +1,22 @@
 /*
  * Shared enums and delegates: the help pages a link can open, the review outcome returned to the
- * caller, and a zoom-change callback.
+ * caller, a document's prior-year match state, and a zoom-change callback.
  */
 namespace Intuit.Applications.TIPUI
 {
+  /// <summary>
+  /// Names the help page a Help button or link asks for.
+  /// </summary>
+  internal class HelpEventArgs : System.EventArgs
+  {
+    public HelpEventArgs(HelpLink link)
+    {
+      Link = link;
+    }
+
+    public HelpLink Link { get; private set; }
+  }
+
   internal enum HelpLink
   {
     MoreHelp,
@@ -17,6 +30,11 @@ namespace Intuit.Applications.TIPUI
   public enum EventHandlerAction { Attach, Remove };
 
   public enum ImportPreviewResult { CloseWithoutSaving, Save, Import, Decline, Empty }
+
+  /// <summary>
+  /// How a document stands against last year's issuers of its form.
+  /// </summary>
+  internal enum PriorYearMatch { Match, New, Conflicted, Undetermined }
 
   public delegate void ZoomLevelChanged(int zoomOutPercent);
 }

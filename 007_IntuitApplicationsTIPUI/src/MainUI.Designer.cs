@@ -90,7 +90,6 @@ namespace Intuit.Applications.TIPUI
             // btnSave
             // 
             this.btnSave.AutoSize = true;
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSave.Location = new System.Drawing.Point(12, 40);
             this.btnSave.Name = "btnSave";
@@ -103,7 +102,6 @@ namespace Intuit.Applications.TIPUI
             // btnImport
             // 
             this.btnImport.AutoSize = true;
-            this.btnImport.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnImport.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnImport.Location = new System.Drawing.Point(12, 6);
             this.btnImport.Name = "btnImport";
@@ -623,7 +621,7 @@ namespace Intuit.Applications.TIPUI
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.Add(global::Intuit.Applications.TIPUI.Properties.Resources.FormReviewedCheckmark);
             this.imageList.TransparentColor = System.Drawing.Color.White;
             this.imageList.Images.SetKeyName(0, "FormReviewedCheckmark.png");
             // 

@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -92,13 +91,13 @@ namespace Intuit.Applications.TIPUI
             // Both pass the assignment, because it still decides which issuer fields are visible.
             switch (_Presenter.ActiveDocument.Type)
             {
-                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Form:
-                    SetPriorYearFormAssignmentVisible(true, _Presenter.ActiveDocument.PriorYearAssignment);
+                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Standard:
+                    SetPriorYearFormAssignmentVisible(true, _Presenter.ActiveMatch);
                     _EditorUI = new StandardFormEditorUI(_Presenter);
                     break;
 
-                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Transaction:
-                    SetPriorYearFormAssignmentVisible(false, _Presenter.ActiveDocument.PriorYearAssignment);
+                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Transactional:
+                    SetPriorYearFormAssignmentVisible(false, _Presenter.ActiveMatch);
                     _EditorUI = new TransactionFormEditorUI(_Presenter);
                     break;
 
@@ -160,8 +159,8 @@ namespace Intuit.Applications.TIPUI
 
             switch (_Presenter.ActiveDocument.Type)
             {
-                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Form:
-                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Transaction:
+                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Standard:
+                case Intuit.Applications.TIP.Interfaces.SourceDocumentType.Transactional:
                     _EditorUI.Refresh();
                     break;
 
@@ -210,17 +209,17 @@ namespace Intuit.Applications.TIPUI
 
         /// <summary>
         /// Decides visibility from the product and the document's prior-year assignment. Example,
-        /// non-Individual Form with Conflicted: match row, help link, Edit link and issuer fields
+        /// non-ProSeries Form with Conflicted: match row, help link, Edit link and issuer fields
         /// are shown, and Applies-to is hidden. Example, Transaction with New: match row and Edit
         /// link are hidden, issuer fields are hidden, and Applies-to is shown.
         /// </summary>
         private void SetPriorYearFormAssignmentVisible(bool assignVisible, 
-            Intuit.Applications.TIP.Interfaces.PriorYearAssignment assignment)
+            PriorYearMatch assignment)
         {
-            // The Individual product never shows the prior-year match row or its help link,
+            // The ProSeries product never shows the prior-year match row or its help link,
             // whatever the assignment.
             if (Intuit.Applications.TIP.Configuration.Instance.Product == 
-                Intuit.Applications.TIP.Product.Individual)
+                Intuit.Applications.TIP.Product.ProSeries)
             {
                 lnkHelpDuplicateForms.Visible = false;
                 lblPriorYearFormMatch.Visible = false;
@@ -229,39 +228,39 @@ namespace Intuit.Applications.TIPUI
             else
             {
                 lnkHelpDuplicateForms.Visible = assignVisible &&
-                    (assignment != Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Match) &&
-                    (assignment != Intuit.Applications.TIP.Interfaces.PriorYearAssignment.New);
+                    (assignment != PriorYearMatch.Match) &&
+                    (assignment != PriorYearMatch.New);
                 lblPriorYearFormMatch.Visible = assignVisible &&
-                    (assignment != Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Match) &&
-                    (assignment != Intuit.Applications.TIP.Interfaces.PriorYearAssignment.New);
+                    (assignment != PriorYearMatch.Match) &&
+                    (assignment != PriorYearMatch.New);
                 pnlPriorYearFormMatch.Visible = assignVisible &&
-                    (assignment != Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Match) &&
-                    (assignment != Intuit.Applications.TIP.Interfaces.PriorYearAssignment.New);
+                    (assignment != PriorYearMatch.Match) &&
+                    (assignment != PriorYearMatch.New);
             }
 
-            lnkEditSaveIssuer.Visible = assignVisible && (assignment != Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Match);
+            lnkEditSaveIssuer.Visible = assignVisible && (assignment != PriorYearMatch.Match);
 
             // The issuer fields ignore assignVisible; they depend only on the assignment being
             // Conflicted or Undetermined.
             tbIssuerName.Visible =
-            ((assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Conflicted) ||
-            (assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Undetermined));
+            ((assignment == PriorYearMatch.Conflicted) ||
+            (assignment == PriorYearMatch.Undetermined));
 
             tbIssuerID.Visible =
-            ((assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Conflicted) ||
-            (assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Undetermined));
+            ((assignment == PriorYearMatch.Conflicted) ||
+            (assignment == PriorYearMatch.Undetermined));
 
             lblIssuerID.Visible =
-            ((assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Conflicted) ||
-            (assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Undetermined));
+            ((assignment == PriorYearMatch.Conflicted) ||
+            (assignment == PriorYearMatch.Undetermined));
 
             lblAppliesTo.Visible =
-                ((assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.New) ||
-                (assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Undetermined));
+                ((assignment == PriorYearMatch.New) ||
+                (assignment == PriorYearMatch.Undetermined));
 
             pnlAppliesTo.Visible =
-                ((assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.New) ||
-                (assignment == Intuit.Applications.TIP.Interfaces.PriorYearAssignment.Undetermined));
+                ((assignment == PriorYearMatch.New) ||
+                (assignment == PriorYearMatch.Undetermined));
         }
 
         private void SetEditIssuerEnable(bool enabled)

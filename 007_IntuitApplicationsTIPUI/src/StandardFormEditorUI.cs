@@ -178,7 +178,7 @@ namespace Intuit.Applications.TIPUI
         private void DrawHighlights(RowCellCustomDrawEventArgs e)
         {
             var fld = (IField) GridViewStandardFormDetails.GetRow(e.RowHandle);
-            if (fld.DiagnosticFlag == DiagnosticFlag.PriorYearOnly || fld.DiagnosticFlag == DiagnosticFlag.Uncertain)
+            if (fld.DiagnosticFlag == DiagnosticFlag.PriorYear || fld.DiagnosticFlag == DiagnosticFlag.DataConfidence)
             {
                 var bounds = e.Bounds;
                 e.Graphics.DrawRectangle(Pens.Orange, e.Bounds);
@@ -253,10 +253,10 @@ namespace Intuit.Applications.TIPUI
                                 // a new key and a fresh tip.
                                 switch (fld.DiagnosticFlag)
                                 {
-                                    case DiagnosticFlag.Uncertain:
-                                        tipText = "Uncertain data was read correctly";
+                                    case DiagnosticFlag.DataConfidence:
+                                        tipText = "Uncertain whether data was read correctly";
                                         break;
-                                    case DiagnosticFlag.PriorYearOnly:
+                                    case DiagnosticFlag.PriorYear:
                                         tipText = string.Format("There was a {0} value but no value for {1}", _Presenter.PriorYear, _Presenter.CurrentYear);
                                         break;
                                 }
@@ -292,7 +292,7 @@ namespace Intuit.Applications.TIPUI
                 }
                 // Any edit counts as a review of the value, so the flag goes back to Normal
                 // whatever it was before.
-                fld.DiagnosticFlag = (fld.DiagnosticFlag != DiagnosticFlag.Normal) ? DiagnosticFlag.Normal : fld.DiagnosticFlag;
+                fld.DiagnosticFlag = (fld.DiagnosticFlag != DiagnosticFlag.None) ? DiagnosticFlag.None : fld.DiagnosticFlag;
             }
         }
 
@@ -323,13 +323,13 @@ namespace Intuit.Applications.TIPUI
                     case FieldDataType.Amount:
                         e.RepositoryItem = repositoryItemAmountEditCY;
                         break;
-                    case FieldDataType.Decimal:
+                    case FieldDataType.Percentage:
                         e.RepositoryItem = repositoryItemPercentageEditCY;
                         break;
-                    case FieldDataType.String:
+                    case FieldDataType.Text:
                         e.RepositoryItem = repositoryItemTextEditCY;
                         break;
-                    case FieldDataType.CheckBoxString:
+                    case FieldDataType.Check:
                         e.RepositoryItem = repositoryItemCheckEditCY;
                         break;
                     case FieldDataType.Date:

@@ -1,7 +1,9 @@
 /*
  * Stand-in for the page-content parser of iTextSharp 5 (namespace iTextSharp.text.pdf.parser),
- * which no served package holds. Only the members that the import-preview engine calls are here:
- * the page's images are read with PdfPig and handed to the listener in content order.
+ * which no served package holds. Only the members that the import-preview engine and the scan
+ * check of the scan-and-submit engine call are here: the page's images are read with PdfPig and
+ * handed to the listener in content order, each with its sample size, bits per component and drawn
+ * size (the placement matrix's scale).
  */
 using System;
 using System.IO;
@@ -37,6 +39,11 @@ namespace iTextSharp.text.pdf.parser
         {
             return new PdfImageObject(_Image);
         }
+
+        public Matrix GetImageCTM()
+        {
+            return new Matrix((float)_Image.Bounds.Width, (float)_Image.Bounds.Height);
+        }
     }
 
     public class PdfImageObject
@@ -52,6 +59,24 @@ namespace iTextSharp.text.pdf.parser
         /// The decoded image at its own size: PNG where PdfPig can decode the samples, else the raw
         /// stream, which for a JPEG (DCT) image is the image file itself.
         /// </summary>
+        public PdfDictionary GetDictionary()
+        {
+            var dictionary = new PdfDictionary();
+            dictionary.Put(PdfName.Bitspercomponent, new PdfNumber(_Image.BitsPerComponent));
+            dictionary.Put(PdfName.Width, new PdfNumber(_Image.WidthInSamples));
+            dictionary.Put(PdfName.Height, new PdfNumber(_Image.HeightInSamples));
+            if (_Image.IsImageMask)
+            {
+                dictionary.Put(PdfName.Imagemask, PdfBoolean.Pdftrue);
+            }
+            return dictionary;
+        }
+
+        public PdfObject Get(PdfName key)
+        {
+            return GetDictionary().Get(key);
+        }
+
         public System.Drawing.Image GetDrawingImage()
         {
             byte[] bytes;
@@ -60,6 +85,24 @@ namespace iTextSharp.text.pdf.parser
                 bytes = _Image.RawBytes.ToArray();
             }
             return System.Drawing.Image.FromStream(new MemoryStream(bytes));
+        }
+    }
+
+    /// <summary>The image placement: index 0 is the drawn width and index 4 the drawn height, in points.</summary>
+    public class Matrix
+    {
+        private readonly float[] _Values = new float[9];
+
+        internal Matrix(float width, float height)
+        {
+            _Values[0] = width;
+            _Values[4] = height;
+            _Values[8] = 1;
+        }
+
+        public float this[int index]
+        {
+            get { return _Values[index]; }
         }
     }
 

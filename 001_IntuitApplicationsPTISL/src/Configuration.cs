@@ -5,7 +5,7 @@
  * Validate.
  */
 using Intuit.Applications.PTI.Interfaces;
-using Intuit.Applications.PTI.Engine.Constants;
+using static Intuit.Applications.PTI.Engine.Constants;
 using Intuit.Applications.PTI.Util;
 
 namespace Intuit.Applications.PTISL

@@ -4,5 +4,6 @@ namespace Intuit.Applications.PTISL
 {
     public partial class Options:IOptions, IPTIOptions
     {     
+        public string DemoOption_PleaseRemove { get; set; }
     }
 }

@@ -28,8 +28,8 @@ namespace Intuit.Applications.PTISL
 
         public PTIConstants.TaxProduct Product
         {
-            get { return m_Configuration.Product; }
-            set { m_Configuration.Product = value; }            
+            get { return (PTIConstants.TaxProduct)m_Configuration.Product; }
+            set { m_Configuration.Product = (Intuit.Applications.PTI.Engine.Constants.TaxProduct)value; }            
         }
 
         public string CustomerId

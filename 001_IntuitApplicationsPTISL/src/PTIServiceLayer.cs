@@ -216,12 +216,13 @@ namespace Intuit.Applications.PTISL
 
 		/// <summary>
 		/// Wraps each cached engine Job in a PTIJob in the engine's order. An empty cache gives an
-		/// empty list that still carries clientNumber.
+		/// empty list that still carries clientNumber and uniqueClientId.
 		/// </summary>
 		public IPTIJobList GetCachedJobsForClient(string clientNumber, string uniqueClientId)
 		{
 			var jobs = new PTIJobList();
 			jobs.ClientNumber = clientNumber;
+			jobs.UniqueClientId = uniqueClientId;
 			List<Job> cachedJobs = m_Engine.GetCachedJobsForClient(clientNumber, uniqueClientId);
 			foreach (var job in cachedJobs)
 			{
@@ -420,13 +421,13 @@ namespace Intuit.Applications.PTISL
 				var result = PTIScannableStatus.ValidPdf;
 				switch (scannableStatus)
 				{
-					case PdfUtilities.ScannableStatus.NotAllowedToPrint:
+					case PdfUtilities.ScannableStatus.PrintingNotAllowed:
 						result = PTIScannableStatus.PrintingNotAllowed;
 						break;
 					case PdfUtilities.ScannableStatus.UserPasswordProtected:
 						result = PTIScannableStatus.UserPasswordProtected;
 						break;
-					case PdfUtilities.ScannableStatus.Scannable:
+					case PdfUtilities.ScannableStatus.ValidPdf:
 						result = PTIScannableStatus.ValidPdf;
 						break;
 					case PdfUtilities.ScannableStatus.InvalidFormat:
@@ -607,8 +608,10 @@ namespace Intuit.Applications.PTISL
 			{
 				Utilities.NullCheck( client, "DMSClient is null." );
 				Utilities.ValidateFilePath(path);
-				// convert to internal client
-				var ptiClient = client as PTIClient;
+				// convert to internal client; any other IPTIClient, such as the PTIDMSClient this
+				// class returns, is copied into a PTIClient first
+				var ptiClient = client as PTIClient ?? new PTIClient { FirstName = client.FirstName, LastName = client.LastName,
+					ClientNumber = client.ClientNumber, Path = client.Path, SSN = client.SSN, UniqueClientId = client.UniqueClientId };
 				var clientDocument = m_Engine.GetClientDocumentFromDMS( ptiClient.GetInternalClient(), path, useDMS );
 				// A null document from the engine stays a null result rather than an empty
 				// wrapper.
@@ -701,6 +704,7 @@ namespace Intuit.Applications.PTISL
 			job.ClientNumber = clientNumber;
 			job.FirstName = firstName;
 			job.LastName = lastName;
+			job.Path = clientNumber;
 			job.DMSFolderId = m_Engine.GetDMSRootFolder(ssn, uniqueClientId);
 			job.DMSPassword = DMSPassword;
 

@@ -25,6 +25,12 @@ namespace Intuit.Applications.PTIBilling
                     m_Username = "pti_billing_e2e";
                     m_Password = "<SDSA_E2E_PASSWORD>";
                 }
+                else if (new Uri(value).IsLoopback)
+                {
+                    // A token service on this machine (the local stand-in) takes no credentials.
+                    m_Username = String.Empty;
+                    m_Password = String.Empty;
+                }
                 else
                 {
                     throw new Exception("Unrecognized Token Service URL");

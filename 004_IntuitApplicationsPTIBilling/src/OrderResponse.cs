@@ -8,7 +8,7 @@ namespace Intuit.Applications.PTIBilling
         /// <summary>
         /// Response indicates whether the order processed successfully or if it failed.
         /// </summary>
-        public ACSPaymentFailureReason Reason = ACSPaymentFailureReason.None;
+        public ACSPaymentFailureReason Reason = ACSPaymentFailureReason.Unknown;
 
         /// <summary>
         /// A flag indicating whether the order was successful or not.

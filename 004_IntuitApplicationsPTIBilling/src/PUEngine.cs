@@ -95,7 +95,7 @@ namespace Intuit.Applications.PTIBilling
             if (token == string.Empty)
             {
                 OrderResponse Response = new OrderResponse();
-                Response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.None;
+                Response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown;
                 Response.Success = false;
                 Response.Message = "Failed to tokenize credit card.";
                 return Response;

@@ -128,11 +128,11 @@ namespace Intuit.Applications.PTIBilling
 
             if (m_ProductType == ProductType.Lacerte)
             {
-                lic.Product = AuthenticatingProduct.PTILacerte;
+                lic.Product = AuthenticatingProduct.Lacerte;
             }
             else if (m_ProductType == ProductType.ProSeries)
             {
-                lic.Product = AuthenticatingProduct.PTIProseries;
+                lic.Product = AuthenticatingProduct.ProSeries;
             }
             else
             {
@@ -174,7 +174,7 @@ namespace Intuit.Applications.PTIBilling
         {
             IEntitlementProxy license = ServiceProxyFactory.CreateEntitlement();
 
-            license.EntitlementState = EntitlementState.Active;
+            license.EntitlementState = EntitlementState.LICENSED;
             license.OfferingFamily = m_LicenseHelper.GetFamily();
             license.OfferingCode = m_LicenseHelper.GetTrialCode();
 
@@ -246,13 +246,13 @@ namespace Intuit.Applications.PTIBilling
 
             switch (license.EntitlementState)
             {
-                case EntitlementState.Active:
+                case EntitlementState.LICENSED:
                     return OfferingState.Licensed;
 
-                case EntitlementState.Grace:
+                case EntitlementState.GRACE:
                     return OfferingState.Grace;
 
-                case EntitlementState.Inactive:
+                case EntitlementState.NONE:
                     return OfferingState.None;
             }
 
@@ -310,7 +310,7 @@ namespace Intuit.Applications.PTIBilling
                 // First time, create and save the new entitlement
                 license = ServiceProxyFactory.CreateEntitlement();
 
-                license.EntitlementState = EntitlementState.Active;
+                license.EntitlementState = EntitlementState.LICENSED;
                 license.OfferingFamily = m_LicenseHelper.GetFamily();
                 license.OfferingCode = m_LicenseHelper.GetClientTrackerCode();
 
@@ -338,8 +338,8 @@ namespace Intuit.Applications.PTIBilling
             IActivityProxy activity = ServiceProxyFactory.CreateActivity();
             activity.Description = uniqueClientId;
             activity.Notes = "Trial: " + fullName;
-            activity.Source = Origin.PTILacerte;
-            activity.Type = ActivityType.Downloaded;
+            activity.Source = Origin.INTUIT;
+            activity.Type = ActivityType.USAGE;
 
             IEntitlementProxy license = m_ServiceProxy.GetEntitlementByOffering(m_LicenseHelper.GetTrialCode());
             if (license == null || String.IsNullOrEmpty(license.EntitlementId))
@@ -370,8 +370,8 @@ namespace Intuit.Applications.PTIBilling
             IActivityProxy activity = Intuit.Applications.ServiceProxy.ServiceProxyFactory.CreateActivity();
             activity.Description = uniqueClientId.ToUpper();
             activity.Notes = "Billed: " + fullName;
-            activity.Source = Intuit.Applications.ServiceProxy.Origin.PTILacerte;
-            activity.Type = Intuit.Applications.ServiceProxy.ActivityType.Downloaded;
+            activity.Source = Intuit.Applications.ServiceProxy.Origin.INTUIT;
+            activity.Type = Intuit.Applications.ServiceProxy.ActivityType.USAGE;
 
             m_ServiceProxy.AddUpdateActivity(activity, license.EntitlementId);
         }
@@ -444,8 +444,8 @@ namespace Intuit.Applications.PTIBilling
             activity.Usage.UnitType = m_LicenseHelper.GetUsageUnit();
             activity.Description = uniqueClientId;
             activity.Notes = "Bundle: " + fullName;
-            activity.Source = Origin.PTILacerte;  // only valid per current QA
-            activity.Type = ActivityType.Downloaded;
+            activity.Source = Origin.INTUIT;  // only valid per current QA
+            activity.Type = ActivityType.USAGE;
                                 
             m_ServiceProxy.RecordUsage(activity);
 
@@ -473,7 +473,7 @@ namespace Intuit.Applications.PTIBilling
             }
 
             CollectCreditCardInformation(token, ccInfo);
-            m_OrderProxy.Source = Intuit.Applications.ServiceProxy.Origin.PTILacerte;
+            m_OrderProxy.Source = Intuit.Applications.ServiceProxy.Origin.INTUIT;
 
             if (m_OrderProxy.LineItems.Count == 0)
             {
@@ -497,14 +497,14 @@ namespace Intuit.Applications.PTIBilling
                 }
                 catch (Intuit.Applications.ServiceProxy.ACS.ACSDependencyException)
                 {
-                    response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.NotSet;
+                    response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown;
                     response.Message = "We currently cannot process your order.  Please try again later.";
                     response.Success = false;
                     return response;
                 }
                 catch (Intuit.Applications.ServiceProxy.ACS.ACSEntityNotFoundException)
                 {
-                    response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.NotSet;
+                    response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown;
                     response.Message = "We currently cannot process your order.  The item requested was not found in our back office system.";
                     response.Success = false;
                     return response;
@@ -524,7 +524,7 @@ namespace Intuit.Applications.PTIBilling
             catch (Intuit.Applications.ServiceProxy.ServiceProxyException)
             {
                 // In case we lost connectivity
-                response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.NotSet;
+                response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown;
                 response.Message = "We currently cannot process your order.  Please try again.";
                 response.Success = false;
                 return response;
@@ -532,13 +532,14 @@ namespace Intuit.Applications.PTIBilling
 
             if (license == null || String.IsNullOrEmpty(license.EntitlementId))
             {
-                response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.NotSet;
+                response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown;
+                response.Success = false;
                 return response;
             }
 
             // Looks like you got your license, now we should do any local updates
-            bool orderSolved = license.EntitlementState == EntitlementState.Active ||
-                license.EntitlementState == EntitlementState.Grace;
+            bool orderSolved = license.EntitlementState == EntitlementState.LICENSED ||
+                license.EntitlementState == EntitlementState.GRACE;
 
             if (orderSolved && offering == CustomerOffering.PPC)
             {
@@ -566,7 +567,7 @@ namespace Intuit.Applications.PTIBilling
             }
             else
             {
-                response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.NotSet;
+                response.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown;
                 response.Success = false;
             }
             return response;
@@ -584,19 +585,19 @@ namespace Intuit.Applications.PTIBilling
             switch (ccInfo.CreditCardType)
             {
                 case CCType.VISA:
-                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.Visa;
+                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.VISA;
                     break;
 
                 case CCType.MASTERCARD:
-                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.MasterCard;
+                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.MASTERCARD;
                     break;
 
                 case CCType.DISCOVER:
-                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.Discover;
+                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.DISCOVER;
                     break;
 
                 case CCType.AMERICAN_EXPRESS:
-                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.AmEx;
+                    m_OrderProxy.CardType = Intuit.Applications.ServiceProxy.CreditCardType.AMERICAN_EXPRESS;
                     break;
 
                 default:
@@ -609,8 +610,8 @@ namespace Intuit.Applications.PTIBilling
             IActivityProxy activity = Intuit.Applications.ServiceProxy.ServiceProxyFactory.CreateActivity();
             activity.Description = uniqueId;
             activity.Notes = "PPC: " + fullName;
-            activity.Source = Intuit.Applications.ServiceProxy.Origin.PTILacerte;
-            activity.Type = Intuit.Applications.ServiceProxy.ActivityType.Downloaded;
+            activity.Source = Intuit.Applications.ServiceProxy.Origin.INTUIT;
+            activity.Type = Intuit.Applications.ServiceProxy.ActivityType.USAGE;
 
             m_ServiceProxy.AddUpdateActivity(activity, entitlementId);
         }
@@ -626,8 +627,8 @@ namespace Intuit.Applications.PTIBilling
             IActivityProxy activity = ServiceProxyFactory.CreateActivity();
             activity.Description = uniqueClientId;
             activity.Notes = "UNLIMITED: " + fullName;
-            activity.Source = Origin.PTILacerte;
-            activity.Type = ActivityType.Downloaded;
+            activity.Source = Origin.INTUIT;
+            activity.Type = ActivityType.USAGE;
 
             m_ServiceProxy.AddUpdateActivity(activity, license.EntitlementId);
         }

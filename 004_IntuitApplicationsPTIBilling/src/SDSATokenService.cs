@@ -7,14 +7,13 @@ namespace Intuit.Applications.PTIBilling {
     using System.Web.Services.Protocols;
     using System;
     using System.Xml.Serialization;
-    using Microsoft.Web.Services3;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="SDSATokenServiceSOAPBinding", Namespace="http://sdsa.example/ias/sdsa-token/wsdl/1.0")]
-    public class SDSATokenService : Microsoft.Web.Services3.WebServicesClientProtocol {
+    public class SDSATokenService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public Guid InstanceGuid {get;set;}
 
         private SDSAHeaderDataType sDSAHeaderField;
@@ -36,6 +35,11 @@ namespace Intuit.Applications.PTIBilling {
             this.Url = "http://tokens-test.example/TokenServiceHTTP";
         }
         
+        /// <summary>
+        /// The WS-Security header carrying the user-name token of every request.
+        /// </summary>
+        public SecurityHeader Security { get; set; }
+
         public SDSAHeaderDataType SDSAHeader {
             get {
                 return this.sDSAHeaderField;
@@ -53,6 +57,7 @@ namespace Intuit.Applications.PTIBilling {
         [return: System.Xml.Serialization.XmlArrayItemAttribute("Token", IsNullable=false)]
         [return: System.Xml.Serialization.XmlArrayAttribute("TokenizeResponse", Namespace="http://sdsa.example/ias/sdsa-token/wsdl/1.0")]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SDSAHeader", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("Security")]
         public RecordDataType[] Tokenize([System.Xml.Serialization.XmlArrayItemAttribute("Source", IsNullable=false)] [System.Xml.Serialization.XmlArrayAttribute("Tokenize", Namespace="http://sdsa.example/ias/sdsa-token/wsdl/1.0")] RecordDataType[] Tokenize1) {
             object[] results = this.Invoke("Tokenize", new object[] {
                         Tokenize1});
@@ -92,6 +97,7 @@ namespace Intuit.Applications.PTIBilling {
         [return: System.Xml.Serialization.XmlArrayItemAttribute("Token", IsNullable=false)]
         [return: System.Xml.Serialization.XmlArrayAttribute("LookupTokenResponse", Namespace="http://sdsa.example/ias/sdsa-token/wsdl/1.0")]
         [System.Web.Services.Protocols.SoapHeaderAttribute("SDSAHeader", Direction=System.Web.Services.Protocols.SoapHeaderDirection.InOut)]
+        [System.Web.Services.Protocols.SoapHeaderAttribute("Security")]
         public RecordDataType[] LookupToken([System.Xml.Serialization.XmlArrayItemAttribute("Source", IsNullable=false)] [System.Xml.Serialization.XmlArrayAttribute("LookupToken", Namespace="http://sdsa.example/ias/sdsa-token/wsdl/1.0")] RecordDataType[] LookupToken1) {
             object[] results = this.Invoke("LookupToken", new object[] {
                         LookupToken1});
@@ -256,6 +262,43 @@ namespace Intuit.Applications.PTIBilling {
         }
     }
     
+    /// <summary>
+    /// wsse:Security with a UsernameToken whose password is sent as plain text.
+    /// </summary>
+    [System.Xml.Serialization.XmlRootAttribute("Security", Namespace=SecurityHeader.WsseNamespace)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace=SecurityHeader.WsseNamespace)]
+    public class SecurityHeader : System.Web.Services.Protocols.SoapHeader {
+        public const string WsseNamespace = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
+        public const string PasswordTextType = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordText";
+
+        public UsernameTokenType UsernameToken;
+
+        public SecurityHeader() {
+        }
+
+        public SecurityHeader(string username, string password) {
+            UsernameToken = new UsernameTokenType();
+            UsernameToken.Username = username;
+            UsernameToken.Password = new PasswordType();
+            UsernameToken.Password.Type = PasswordTextType;
+            UsernameToken.Password.Value = password;
+        }
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace=SecurityHeader.WsseNamespace)]
+    public class UsernameTokenType {
+        public string Username;
+        public PasswordType Password;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace=SecurityHeader.WsseNamespace)]
+    public class PasswordType {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Type;
+        [System.Xml.Serialization.XmlTextAttribute()]
+        public string Value;
+    }
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CreditCardDataType))]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://sdsa.example/ias/sdsa-common/1.0")]

@@ -74,7 +74,7 @@ namespace Intuit.Applications.PTIBilling
         {
             foreach (IEntitlementProxy entitlement in m_Entitlements)
             {
-                entitlement.EntitlementState = EntitlementState.EntitlementInactiveDelinquentPayment;
+                entitlement.EntitlementState = EntitlementState.DELINQUENT;
             }
         }
 
@@ -509,7 +509,7 @@ namespace Intuit.Applications.PTIBilling
 
             IEntitlementProxy entitlement = ServiceProxyFactory.CreateEntitlement();
             entitlement.EntitlementId = Guid.NewGuid().ToString();
-            entitlement.EntitlementState = EntitlementState.EntitlementActiveCurrent;
+            entitlement.EntitlementState = EntitlementState.LICENSED;
             entitlement.OfferingCode = offer.Offering.Code;
             entitlement.OfferingFamily = offer.Offering.Family;
 
@@ -615,5 +615,52 @@ namespace Intuit.Applications.PTIBilling
 
         #endregion
 
+            #region IServiceProxy Members the billing does not call
+
+        public string Name { get { return "ServiceProxyStub"; } }
+        public string Version { get { return "1.0"; } }
+        public bool Available() { return true; }
+        public string UrlEncodedSessionContext { get { return String.Empty; } }
+        public UnhandledExceptionEventHandler ServiceException { get; set; }
+
+        public IEntitlementProxy GetEntitlementById(string entitlementId)
+        {
+            return DoGetEntitlementByEntitlementId(entitlementId);
+        }
+
+        public List<IOfferingProxy> GetOfferingsByOfferingFamily(string offeringFamily)
+        {
+            return m_Offerings.FindAll(delegate(IOfferingProxy offering) { return offering.Family == offeringFamily; });
+        }
+
+        public bool ClientExists(string SSN) { throw new NotSupportedException(); }
+        public IClientProxy GetExistingClientBySSN(string SSN) { throw new NotSupportedException(); }
+        public IDocumentProxy UploadDocument(string clientId, IDocumentProxy docProxy) { throw new NotSupportedException(); }
+        public IDocumentProxy UploadDocument(IDocumentProxy docProxy) { throw new NotSupportedException(); }
+        public IDocumentProxy UploadDocument(string clientId, string description, string mimeType, string fileName) { throw new NotSupportedException(); }
+        public IDocumentProxy UploadDocument(string description, string mimeType, string fileName) { throw new NotSupportedException(); }
+        public IDocumentProxy DownloadDocument(string documentId) { throw new NotSupportedException(); }
+        public IClientProxy AddUpdateClient(IClientProxy clientProxy) { throw new NotSupportedException(); }
+        public void DeleteClient(string clientId) { throw new NotSupportedException(); }
+        public IJobProxy SubmitJob(IJobProxy jobProxy) { throw new NotSupportedException(); }
+        public IJobProxy DownloadJob(string jobId) { throw new NotSupportedException(); }
+        public void MarkJobDownloaded(string jobId) { throw new NotSupportedException(); }
+        public void MarkJobDownloaded(IList<string> jobIds) { throw new NotSupportedException(); }
+        public IJobProxy GetJobStatus(string jobId) { throw new NotSupportedException(); }
+        public IList<IJobProxy> GetJobStatuses(IStatusQueryProxy statusQuery) { throw new NotSupportedException(); }
+        public IOfferingProxy AddUpdateOffering(IOfferingProxy offeringProxy) { throw new NotSupportedException(); }
+        public void DeleteActivity(string activityId) { throw new NotSupportedException(); }
+        public void DeleteEntitlement(string entitlementId) { throw new NotSupportedException(); }
+        public IOrderProxy QuoteOrder(IOrderProxy orderProxy) { throw new NotSupportedException(); }
+        public ISignatureRequestProxy ExecuteSignatureRequest(ISignatureRequestInfoProxy sigRequestInfoProxy) { throw new NotSupportedException(); }
+        public void CancelSignatureRequest(string taxReturnGuid) { throw new NotSupportedException(); }
+        public void CancelSignatureRequestExt(ICancelSignatureRequestInfoProxy cancelSigRequestInfoProxy) { throw new NotSupportedException(); }
+        public IUpdatedSignatureDataResponseProxy GetUpdatedSignatureDataInfo(bool forceAll, int taxYear) { throw new NotSupportedException(); }
+        public IUpdatedSignatureDataResponseProxy GetUpdatedSignatureDataInfo(bool forceAll) { throw new NotSupportedException(); }
+        public ISignatureDataInfoProxy GetSignatureDataInfo(string taxReturnGuid) { throw new NotSupportedException(); }
+        public void MarkSignaturesDownloaded(List<string> sigIds) { throw new NotSupportedException(); }
+        public IInviteUsersResponseProxy InviteUsers(IInviteProxy inviteProxy) { throw new NotSupportedException(); }
+
+        #endregion
     }
 }

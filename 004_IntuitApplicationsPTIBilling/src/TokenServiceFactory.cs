@@ -16,11 +16,7 @@ namespace Intuit.Applications.PTIBilling
         {
 
             SDSATokenService service = new SDSATokenService(Guid.NewGuid(),url);
-            Microsoft.Web.Services3.SoapContext soapContext = service.RequestSoapContext;
-            
-            Microsoft.Web.Services3.Security.Tokens.UsernameToken m_SDSAToken = new Microsoft.Web.Services3.Security.Tokens.UsernameToken(
-               Options.Instance().SDSA_USERNAME, Options.Instance().SDSA_PASSWORD, Microsoft.Web.Services3.Security.Tokens.PasswordOption.SendPlainText);
-            soapContext.Security.Tokens.Add(m_SDSAToken);
+            service.Security = new SecurityHeader(Options.Instance().SDSA_USERNAME, Options.Instance().SDSA_PASSWORD);
 
 
             SDSAHeaderDataType header = new SDSAHeaderDataType();

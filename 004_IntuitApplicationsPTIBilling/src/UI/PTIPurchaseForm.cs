@@ -73,7 +73,7 @@ namespace Intuit.Applications.PTIBilling.UI
         private System.Windows.Forms.Label lblCompleteFailure;
         private System.Windows.Forms.Label lblFailueHeader;
 
-        private ProductType m_ProductType = null;
+        private ProductType m_ProductType;
         private PUPresenter m_presenter = null;
         private CreditCardInformation m_CCInfo = null;
         private CustomerOffering m_Offering;
@@ -362,17 +362,7 @@ namespace Intuit.Applications.PTIBilling.UI
             // 
             this.cmbExpYear.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbExpYear.FormattingEnabled = true;
-            this.cmbExpYear.Items.AddRange(new object[] {
-            "2011",
-            "2012",
-            "2013",
-            "2014",
-            "2015",
-            "2016",
-            "2017",
-            "2018",
-            "2019",
-            "2020"});
+            this.cmbExpYear.Items.AddRange(ExpirationYears(10));
             this.cmbExpYear.Location = new System.Drawing.Point(330, 114);
             this.cmbExpYear.Name = "cmbExpYear";
             this.cmbExpYear.Size = new System.Drawing.Size(90, 24);
@@ -1064,7 +1054,7 @@ namespace Intuit.Applications.PTIBilling.UI
             {
                 switch (m_presenter.OrderResponse.Reason)
                 {
-                    case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.GeneralError:
+                    case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown:
                         if (String.IsNullOrEmpty(m_presenter.OrderResponse.Code))
                         {
                             DisplayCompleteFailure(m_presenter.OrderResponse);
@@ -1175,7 +1165,7 @@ namespace Intuit.Applications.PTIBilling.UI
         private void HandleException(Exception ex)
         {
             MessageBox.Show("We were unable to process your credit card. Please check your information and try again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            m_presenter.OrderResponse.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.GeneralError;
+            m_presenter.OrderResponse.Reason = Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown;
             CloseForm();
         }
 
@@ -1270,13 +1260,27 @@ namespace Intuit.Applications.PTIBilling.UI
             strExpDate = expMonth + expYear;
             inputDate = DateTime.ParseExact(strExpDate, @"MMyyyy", null);
             todaysDate = DateTime.Now;
-            if (DateTime.Compare(inputDate, todaysDate) < 0)
+            // A card is valid through the last day of its expiration month.
+            if (DateTime.Compare(inputDate.AddMonths(1), todaysDate) <= 0)
             {
                 errorMessage = c_ExpDateError;
                 return false;
             }
             errorMessage = String.Empty;
             return true;
+        }
+
+        /// <summary>
+        /// The expiration years offered: this year and the ones after it.
+        /// </summary>
+        private static object[] ExpirationYears(int count)
+        {
+            object[] years = new object[count];
+            for (int i = 0; i < count; i++)
+            {
+                years[i] = (DateTime.Now.Year + i).ToString();
+            }
+            return years;
         }
 
         private bool IsSecurityCodeValid(out string errorMessage)
@@ -1305,7 +1309,11 @@ namespace Intuit.Applications.PTIBilling.UI
 
         private bool ErrorsDetected()
         {
-            foreach (Control c in panelEnterPaymentInfo.Controls)
+            // A copy: under Mono, asking the ErrorProvider about a control adds its icon control
+            // to the panel, so walking the live collection would never end.
+            Control[] controls = new Control[panelEnterPaymentInfo.Controls.Count];
+            panelEnterPaymentInfo.Controls.CopyTo(controls, 0);
+            foreach (Control c in controls)
             {
                 string error = enterPaymentErrorProvider.GetError(c);
                 if (!String.IsNullOrEmpty(error))
@@ -1472,21 +1480,21 @@ namespace Intuit.Applications.PTIBilling.UI
             DisplayPaymentCollectionScreen(true);
             switch (orderResponse.Reason)
             {
-                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.AVSIssuerFailure:
+                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.AVSIssuer:
                     labelAVSFailureMessage.Text = c_AVSIssuerFailure_Message;
                     txtName.Focus();
                     break;
-                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.AVSZipCodeFailure:
+                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.AVSZipCode:
                     labelAVSFailureMessage.Text = c_AVSZipCodeFailure_Message;
                     txtBillingZipCode.Focus();
                     break;
-                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.CVVCodeFailure:
+                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.CVVSecurityCode:
                     labelAVSFailureMessage.Text = c_CVVCodeFailure_Message;
                     txtSecurityCode.Focus();
                     break;
-                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.CCDataIncomplete:
-                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.CreditCardDataError:
-                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.GeneralError:
+                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.InvalidData:
+                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.PaymentNotAuthorized:
+                case Intuit.Applications.ServiceProxy.ACS.ACSPaymentFailureReason.Unknown:
                     labelAVSFailureMessage.Text = orderResponse.Message;
                     txtName.Focus();
                     break;

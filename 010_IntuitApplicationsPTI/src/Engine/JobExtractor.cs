@@ -138,10 +138,10 @@ namespace Intuit.Applications.PTI.Engine
             // Get the file without extension so we can add numbers to the end
             // if they are required.
             string extension = System.IO.Path.GetExtension(filename);
-            // Everything from the first occurrence of the extension is cut, then -01 is added;
+            // Everything from the last occurrence of the extension is cut, then -01 is added;
             // while that name exists, the number after the last hyphen rises: Doe,Jane.PDF gives
             // Doe,Jane-01.PDF, or Doe,Jane-02.PDF when -01 is taken.
-            filename = filename.Remove(filename.IndexOf(extension));
+            filename = filename.Remove(filename.LastIndexOf(extension));
 
             filename += "-01";
             while (DoDoesFileExists(filename + extension))

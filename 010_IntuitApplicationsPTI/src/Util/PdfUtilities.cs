@@ -114,7 +114,7 @@ namespace Intuit.Applications.PTI.Util
                 PdfImageObject image = renderInfo.GetImage();
                 PdfDictionary imageProps = image.GetDictionary();
                 
-                PdfObject isMask = image.Get(PdfName.IMAGEMASK);
+                PdfObject isMask = image.Get(PdfName.Imagemask);
                 // Image masks return before anything is added to the list, so a page holding only
                 // masks yields an empty array for that page.
                 if (null != isMask && "true" == isMask.ToString())
@@ -126,9 +126,9 @@ namespace Intuit.Applications.PTI.Util
 
                 // Set the properties for this image
                 Matrix imageCTM = renderInfo.GetImageCTM();
-                int bitsPerPixel = Convert.ToInt32(imageProps.Get(PdfName.BITSPERCOMPONENT).ToString());
-                int imageHeight = Convert.ToInt32(imageProps.Get(PdfName.HEIGHT).ToString());
-                int imageWidth = Convert.ToInt32(imageProps.Get(PdfName.WIDTH).ToString());
+                int bitsPerPixel = Convert.ToInt32(imageProps.Get(PdfName.Bitspercomponent).ToString());
+                int imageHeight = Convert.ToInt32(imageProps.Get(PdfName.Height).ToString());
+                int imageWidth = Convert.ToInt32(imageProps.Get(PdfName.Width).ToString());
                 // imageCTM[0] and imageCTM[4] are the horizontal and vertical scale of the image
                 // placement, that is its drawn width and height in points. After conversion to
                 // inches, widthDPI and heightDPI hold drawn sizes in inches.
@@ -363,9 +363,19 @@ namespace Intuit.Applications.PTI.Util
                     using (MemoryStream ms = new MemoryStream())            
                     {
                         // Each selected frame is saved on its own as TIFF bytes, so each
-                        // iTextSharp image holds only one page.
-                        image.Save(ms, System.Drawing.Imaging.ImageFormat.Tiff);
-                        iTextSharp.text.Image itiffImage = iTextSharp.text.Image.GetInstance(ms.ToArray());
+                        // iTextSharp image holds only one page. A TIFF page is read by iTextSharp
+                        // from the file itself: saving it again through System.Drawing may change
+                        // its colour depth (Mono's libgdiplus loads a 1-bit scan as 24-bit colour).
+                        iTextSharp.text.Image itiffImage;
+                        if (image.RawFormat.Equals(System.Drawing.Imaging.ImageFormat.Tiff))
+                        {
+                            itiffImage = iTextSharp.text.pdf.codec.TiffImage.GetTiffImage(new RandomAccessFileOrArray(File.ReadAllBytes(fileName)), i + 1);
+                        }
+                        else
+                        {
+                            image.Save(ms, System.Drawing.Imaging.ImageFormat.Tiff);
+                            itiffImage = iTextSharp.text.Image.GetInstance(ms.ToArray());
+                        }
                         
                         // Do not want to alter or compress the image
                         itiffImage.CompressionLevel = 0;

@@ -2,9 +2,8 @@
  * Lets the user pick one scanned source file for a client, either with a local open-file dialog or
  * through the DMS lookup, and checks it before the dialog closes with OK. Both pickers store the
  * choice in ClientDocument and enable Submit, which starts disabled, so every check can assume a
- * selection exists. Submit carries a DialogResult of OK that closes the modal form. The checks set
- * DialogResult back to None to keep the form open when a file fails or the user declines a
- * warning. PDFs get a structural check and then a per-image quality check; TIFFs get one combined
+ * selection exists. Submit starts from a result of OK, which closes the modal form. The checks set
+ * it back to None to keep the form open when a file fails or the user declines a warning. PDFs get a structural check and then a per-image quality check; TIFFs get one combined
  * check.
  */
 using System;
@@ -13,7 +12,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Intuit.Applications.PTI.Engine;
 using Intuit.Applications.PTI.Engine.DMS;
-using Intuit.Applications.PTI.Engine.Constants;
+using static Intuit.Applications.PTI.Engine.Constants;
 using Intuit.Applications.PTI.Util;
 using Intuit.Applications.PTI.Interfaces;
 using System.Diagnostics;
@@ -43,6 +42,12 @@ namespace Intuit.Applications.PTI.View
         /// and every validation method reads it without a null check.
         /// </summary>
         private DMSClientDocument m_ClientDocument;
+        /// <summary>
+        /// The result the checks decide; Submit hands it to the form only when they are done,
+        /// because a modal form may close as soon as its DialogResult is set to OK (Mono's does),
+        /// before a check could set it back to None.
+        /// </summary>
+        private new System.Windows.Forms.DialogResult DialogResult;
         private System.ComponentModel.IContainer components;
         protected System.Windows.Forms.Label label1;
         protected System.Windows.Forms.TextBox fileNameTextBox;
@@ -102,9 +107,11 @@ namespace Intuit.Applications.PTI.View
         /// </summary>
         private void submitButton_Click(object sender, System.EventArgs e)
         {
-            // The button's DialogResult of OK is already on the form when this runs, so the form
-            // closes afterwards unless a check resets DialogResult to None.
+            // The result starts as OK, so the form closes afterwards unless a check resets it to
+            // None.
+            DialogResult = DialogResult.OK;
             ValidateSubmittingFile();
+            base.DialogResult = DialogResult;
         }
 
         /// <summary>
@@ -196,14 +203,14 @@ namespace Intuit.Applications.PTI.View
                     // Example: page 1 holds [Acceptable] and page 2 holds [BadResolution]. The
                     // first flagged image, page 2's, gets one prompt, then the method returns and
                     // later images are never examined.
-                    if (pageQuality != PdfUtilities.ScannedImageQuality.Acceptable)
+                    if (pageQuality != PdfUtilities.ScannedImageQuality.ValidImage)
                     {
                         /// Put up a dialog.
-                        if (((pageQuality & PdfUtilities.ScannedImageQuality.BadResolution) > 0) && ((pageQuality & PdfUtilities.ScannedImageQuality.BadColorSpace) > 0))
+                        if (((pageQuality & PdfUtilities.ScannedImageQuality.Not300DPI) > 0) && ((pageQuality & PdfUtilities.ScannedImageQuality.NotBlackAndWhite) > 0))
                             result = ValidationMessageBox.Show("Tax Import detected this document may not have been saved at 300DPI and in Black & White. Submitting source documents with the correct settings ensures the highest accuracy possible when importing data back into your client's return. We recommend that you click \"Cancel\" and scan your file at 300DPI and in Black & White before submitting it.", "Incorrect Document Settings Detected");
-                        else if ((pageQuality & PdfUtilities.ScannedImageQuality.BadResolution) > 0)
+                        else if ((pageQuality & PdfUtilities.ScannedImageQuality.Not300DPI) > 0)
                             result = ValidationMessageBox.Show("Tax Import detected this document may not have been saved at 300DPI. Submitting source documents at this resolution ensures the highest accuracy possible when importing data back into your client's return. We recommend that you click \"Cancel\" and scan your file at 300DPI before submitting it.", "Incorrect Document Resolution (DPI) Detected");
-                        else if ((pageQuality & PdfUtilities.ScannedImageQuality.BadColorSpace) > 0)
+                        else if ((pageQuality & PdfUtilities.ScannedImageQuality.NotBlackAndWhite) > 0)
                             result = ValidationMessageBox.Show("Tax Import detected this document may not have been saved as Black & White. Submitting source documents in this color space ensures the highest accuracy possible when importing data back into your client's return. We recommend that you click \"Cancel\" and scan your file in Black & White before submitting it.", "Incorrect Document Color Space Detected");
                         else
                             throw new NotSupportedException(pageQuality.ToString());
@@ -438,8 +445,8 @@ namespace Intuit.Applications.PTI.View
         #region Windows Form Designer generated code
         /// <summary>
         /// Designer layout. The form's AcceptButton and CancelButton let Enter and Escape act on
-        /// Submit and Cancel. The buttons' DialogResult values of OK and Cancel are what close the
-        /// modal form after their Click handlers run.
+        /// Submit and Cancel. Cancel's DialogResult closes the modal form after its Click handler
+        /// runs; Submit's handler sets the form's DialogResult after its checks.
         /// </summary>
         private void InitializeComponent()
         {
@@ -512,7 +519,6 @@ namespace Intuit.Applications.PTI.View
             // submitButton
             // 
             this.submitButton.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.submitButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.submitButton.Enabled = false;
             this.submitButton.Location = new System.Drawing.Point(291, 217);
             this.submitButton.Name = "submitButton";

@@ -17,7 +17,7 @@ namespace Intuit.Applications.PTI.Engine.DMS
     {
         /// <summary>
         /// Either callback may be null; each is needed only when a search or folder calls for it,
-        /// and its absence then gives Failed or an exception.
+        /// and its absence then gives Failed.
         /// </summary>
         private ResolveClientDuplicateDelegate m_ResolveClientEvent;
         private ClientPasswordPromptDelegate m_ClientPasswordPromptEvent;
@@ -98,8 +98,9 @@ namespace Intuit.Applications.PTI.Engine.DMS
             if (folderIDList.Count == 1)
                 return DMSEngine.App.get_RootFolderByID(folderIDList.GetFolderID(0));
 
+            // Without a handler nobody can choose, so no folder is found.
             if (m_ResolveClientEvent == null)
-                throw new ArgumentNullException("ResolveClientEvent");
+                return null;
 
             // Names are listed in the order of the ID list, so the returned index maps straight
             // back to a folder ID; with three matches only 0 to 2 are accepted and anything else
@@ -135,7 +136,7 @@ namespace Intuit.Applications.PTI.Engine.DMS
                 if (string.IsNullOrEmpty(client.UniqueClientId) == false)
                 {
                     colName = DMSConstants.c_DMSAPIUniqueClientIdKey;
-                    colValue = "{" + client.UniqueClientId;
+                    colValue = "{" + client.UniqueClientId + "}";
                     folder = DMSEngine.App.FindRootFolder(colName, colValue);
                 }
 

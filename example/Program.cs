@@ -109,7 +109,7 @@ static class Program
         if (type.IsByRef) type = type.GetElementType();
         if (arg.StartsWith("$")) return Vars[arg.Substring(1)];
         if (arg == "null") return null;
-        if (arg.StartsWith("\"")) arg = arg.Substring(1, arg.Length - 2).Replace("\\\"", "\"");
+        if (arg.StartsWith("\"")) arg = Environment.ExpandEnvironmentVariables(arg.Substring(1, arg.Length - 2).Replace("\\\"", "\""));
         else if (arg.StartsWith("["))
         {
             var items = arg.Substring(1, arg.Length - 2).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);

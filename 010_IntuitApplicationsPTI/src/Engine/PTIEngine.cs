@@ -817,6 +817,7 @@ namespace Intuit.Applications.PTI.Engine
             {
                 dmsClientDocument = clientDocumentForm.ClientDocument;
             }
+            clientDocumentForm.Dispose();
 
             return dmsClientDocument;
         }

@@ -31,12 +31,12 @@ namespace Intuit.Applications.PTI.View
             m_JobList.MultiSelect = false;
             m_JobList.SetBounds(12, 12, 616, 200);
             Options options = Options.GetInstance();
-            m_JobList.Columns.Add("Last Name", options.LastNameColWidth);
-            m_JobList.Columns.Add("First Name", options.FirstNameColWidth);
-            m_JobList.Columns.Add("Client Number", options.ClientNumberColWidth);
-            m_JobList.Columns.Add("Document", options.DocumentColWidth);
-            m_JobList.Columns.Add("Status", options.StatusColWidth);
-            m_JobList.Columns.Add("Date Submitted", options.DateSubmittedColWidth);
+            AddColumn("Last Name", options.LastNameColWidth);
+            AddColumn("First Name", options.FirstNameColWidth);
+            AddColumn("Client Number", options.ClientNumberColWidth);
+            AddColumn("Document", options.DocumentColWidth);
+            AddColumn("Status", options.StatusColWidth);
+            AddColumn("Date Submitted", options.DateSubmittedColWidth);
             foreach (Job job in m_Jobs)
             {
                 m_JobList.Items.Add(new ListViewItem(new string[] { job.LastName, job.FirstName, job.ClientNumber, job.DocumentName, job.Status, job.Date }));
@@ -57,6 +57,12 @@ namespace Intuit.Applications.PTI.View
             cancel.SetBounds(553, 224, 75, 25);
             Controls.Add(cancel);
             CancelButton = cancel;
+        }
+
+        /// <summary>A width setting of 0, its default, means not yet sized by the user.</summary>
+        private void AddColumn(string text, int width)
+        {
+            m_JobList.Columns.Add(text, width > 0 ? width : 100);
         }
 
         private void Choose()

@@ -311,7 +311,11 @@ namespace Intuit.Applications.PTI.View
         protected virtual void browseButton_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.OpenFileDialog fileBrowser = CreateOpenFileDialog();
-            if (fileBrowser.ShowDialog(this) == DialogResult.OK)
+            System.Windows.Forms.DialogResult picked = fileBrowser.ShowDialog(this);
+            // Disposed here, on the window's thread: left to the finalizer, the dialog's window
+            // detaches from this form after the form is gone, which fails under Mono.
+            fileBrowser.Dispose();
+            if (picked == DialogResult.OK)
             {
                 // Repeats the filter's rule because a typed name can bypass the selected filter; a
                 // rejected file leaves the previous selection in place.

@@ -15,6 +15,8 @@ echo "proforma of Ann" > "$work/temp/G-1.exm"
 echo "result of a job" > "$work/result.zip"
 echo "wages 50000" > "$work/w2.txt"
 echo "<CLIENT><NAME>Lee</NAME></CLIENT>" > "$work/proforma.xml"
+# The turn-away the service stand-in announces: the Fido service turns requests away, the scan service is open.
+echo "The Fido service is down for maintenance until 6 PM." > "$work/turnaway-fido.txt"
 (cd "$work" && python3 "$here/make_inputs.py")
 # The scanner's folder (stubs/WIA) and the DMS program's client folders (stubs/DMSAPI).
 mkdir -p "$work/picked" "$work/scanner" "$work/desktop" "$work/dms/Lee, Ann/TY10" "$work/dms/Ray, Bob" "$work/dms/Ray, Bo"

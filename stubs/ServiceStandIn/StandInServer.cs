@@ -11,9 +11,12 @@
  * RECEIVEDRESULTS, with its input documents as its result documents, the first time it is read
  * (status, query or download). The mailer keeps each invitation and answers with a request id.
  * The card-token service answers a token for a well-formed card number (13-16 digits, Luhn check)
- * and an error otherwise.
+ * and an error otherwise. The turn-away service answers for the scan or Fido service the text of
+ * the file turnaway-scan.txt or turnaway-fido.txt in TurnawayFolder (the working folder unless set):
+ * the announced turn-away; no file or an empty one announces nothing.
  *   GET/HEAD /acs-core-war/version.txt   POST /acs-soap/soap   POST /acs-upload   GET /acs-download
  *   POST /ess-core/ESSSOAPBean   POST /des-core/DESSOAPBean   POST /TokenServiceHTTPS
+ *   GET /turnaway/scan   GET /turnaway/fido
  */
 using System;
 using System.Collections.Generic;
@@ -113,6 +116,7 @@ namespace ServiceStandIn
                 { "sendMailer", (a, f) => SendMailer(f, a[1]) },
             };
             DownloadedSignatures = new List<string>();
+            TurnawayFolder = Directory.GetCurrentDirectory();
             _Listener.Prefixes.Add(BaseUrl);
             _Listener.Start();
             _Listener.BeginGetContext(OnRequest, null);
@@ -126,6 +130,8 @@ namespace ServiceStandIn
         public List<string> Calls { get; private set; }
         /// <summary>The signature ids marked downloaded, in order.</summary>
         public List<string> DownloadedSignatures { get; private set; }
+        /// <summary>The folder of the turn-away files.</summary>
+        public string TurnawayFolder { get; set; }
 
         public void Dispose()
         {
@@ -173,6 +179,11 @@ namespace ServiceStandIn
                 Upload(request, response);
             else if (path.EndsWith("/acs-download"))
                 Download(request, response);
+            else if (path.EndsWith("/turnaway/scan") || path.EndsWith("/turnaway/fido"))
+            {
+                string file = Path.Combine(TurnawayFolder, "turnaway-" + path.Substring(path.LastIndexOf('/') + 1) + ".txt");
+                Reply(response, 200, "text/plain; charset=utf-8", File.Exists(file) ? File.ReadAllBytes(file) : new byte[0]);
+            }
             else
                 Reply(response, 404, "text/plain", new byte[0]);
         }

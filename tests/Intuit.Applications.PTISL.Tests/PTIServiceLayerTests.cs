@@ -206,7 +206,7 @@ namespace Intuit.Applications.PTISL.Tests
         }
 
         [Fact]
-        public void LogMetricAndServiceChecks()
+        public void LogMetric()
         {
             Environment.SetEnvironmentVariable("QUICKBASE_FOLDER", F("metrics"));
             m_Pti.LogMetric("Opened", "from a test");
@@ -214,9 +214,37 @@ namespace Intuit.Applications.PTISL.Tests
             for (int i = 0; i < 50 && !File.Exists(table); i++) Thread.Sleep(100);
             Environment.SetEnvironmentVariable("QUICKBASE_FOLDER", null);
             Assert.Contains("Action=Opened\tFirm=" + m_Pti.Configuration.CustomerId + "\tNotes=from a test", File.ReadAllText(table));
+        }
 
-            Assert.True(m_Pti.IsScanServiceAvailable().IsServiceAvailable);
-            Assert.Equal("", m_Pti.IsFidoServiceAvailable().TurnawayMessage);
+        [Fact]
+        public void ServiceChecks_AskTheTurnawayService()
+        {
+            // The host's config file names the turn-away service. The checks run in a domain of
+            // their own: once a SOAP call has run, Mono hides a test domain's config file.
+            File.WriteAllText(F("host.config"), "<configuration><appSettings><add key=\"TurnawayServiceURL\" value=\""
+                + m_Server.BaseUrl + "turnaway\" /></appSettings></configuration>");
+            AppDomain host = AppDomain.CreateDomain("host", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = F("host.config") });
+            try
+            {
+                m_Server.TurnawayFolder = m_Dir;
+                File.WriteAllText(F("turnaway-scan.txt"), "Scanning is down for maintenance.");
+                host.DoCallBack(CheckServices);
+                Assert.Equal("False|Scanning is down for maintenance.|True|", host.GetData("checks"));
+                m_Server.Dispose();
+                host.DoCallBack(CheckServices);
+                Assert.Equal("False|The availability of the Scan service could not be checked. Please try again later.|False|The availability of the Fido service could not be checked. Please try again later.", host.GetData("checks"));
+            }
+            finally
+            {
+                AppDomain.Unload(host);
+            }
+        }
+
+        private static void CheckServices()
+        {
+            PTIServiceLayer pti = new PTIServiceLayer();
+            IServiceCheckResult scan = pti.IsScanServiceAvailable(), fido = pti.IsFidoServiceAvailable();
+            AppDomain.CurrentDomain.SetData("checks", string.Join("|", scan.IsServiceAvailable, scan.TurnawayMessage, fido.IsServiceAvailable, fido.TurnawayMessage));
         }
     }
 }

@@ -26,6 +26,7 @@ namespace Intuit.Applications.PTI.Engine {
         public static string DESServiceURL = "DESServiceURL";
         public static string StatusInterval = "StatusInterval";
         public static string TokenServiceURL = "TokenServiceURL";
+        public static string TurnawayServiceURL = "TurnawayServiceURL";
 
         // ESD Phase Status
         public static string Esd_EnableTestPhase = "Esd.EnableTestPhase";

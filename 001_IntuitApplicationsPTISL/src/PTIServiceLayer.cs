@@ -680,7 +680,7 @@ namespace Intuit.Applications.PTISL
 
 		public void SetFirmPTIActive(bool isActive)
 		{
-			m_Logger.Info("SetFirmPTIActive: ", isActive);
+			m_Logger.Info("SetFirmPTIActive: " + isActive);
 			try
 			{
 				m_Engine.SetFirmPTIActive(isActive);

@@ -22,7 +22,7 @@ namespace Intuit.ProSeries.Const
         public const uint kuiPY_YY = 9;
         public const uint kuiPY_YYYY = 2009;
         public const string ksNY_YY = "11";
-        public const string ksNY_YYYY = "2010";
+        public const string ksNY_YYYY = "2011";
         public const uint kuiNY_YY = 11;
         public const uint kuiNY_YYYY = 2011;
     }

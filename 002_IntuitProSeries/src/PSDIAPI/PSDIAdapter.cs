@@ -132,6 +132,7 @@ namespace Intuit.ProSeries.PSDIAPI
                     // On any failure during the walk or serialization the databases are closed and
                     // the same exception object is rethrown to the caller.
                     DataAccess.DB_CloseAllDatabases();
+                    DataAccess.DB_Release();
                     throw (ex);
                 }
 

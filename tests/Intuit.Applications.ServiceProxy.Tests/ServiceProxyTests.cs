@@ -245,6 +245,8 @@ namespace Intuit.Applications.ServiceProxy.Tests
                 ACSPaymentFailureException refused = Assert.Throws<ACSPaymentFailureException>(() => proxy.ProcessOrder(quoted));
                 Assert.Equal(ACSPaymentFailureReason.PaymentNotAuthorized, refused.Reason);
                 Assert.Equal("PNA", refused.Code);
+                var quotedCommas = new ACSPaymentFailureException("Fault: error=\"Declined, call the bank\",usermessage=\"Not charged, sorry\"");
+                Assert.Equal(new[] { "Declined, call the bank", "Not charged, sorry" }, new[] { quotedCommas.Message, quotedCommas.UserMessage });
             }
         }
 

@@ -79,7 +79,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
             string[] msgDetails = message.Split(":".ToCharArray(), 2);
             if (msgDetails.Length == 2)
                 message = msgDetails[1];
-            Regex regEx = new Regex(",(?=(?:[^\"]*”[^\"]*”)*(?![^\"]*”))");
+            Regex regEx = new Regex(",(?=(?:[^\"]*\"[^\"]*\")*(?![^\"]*\"))");
             msgDetails = regEx.Split(message);
             if (msgDetails != null)
             {

@@ -103,7 +103,8 @@ namespace Intuit.Applications.ServiceProxy.ACS
             FileUtils.WriteStreamToFile(fileName, documentStream);
 
             // Recorded only after the file write returns, so a write that throws leaves no entry.
-            DocList.Add(newDocument.entityId, newDocument);
+            lock (DocList)
+                DocList.Add(newDocument.entityId, newDocument);
             return newDocument.entityId;
         }
         public static Stream DownloadDocument(string documentId)
@@ -111,8 +112,9 @@ namespace Intuit.Applications.ServiceProxy.ACS
             acsDocumentDTO doc = null;
             // Ids are only known from uploads in this process, since the dictionary starts empty
             // with the store.
-            if (DocList.TryGetValue(documentId, out doc) == false)
-                throw new System.Exception("Invalid Document Id specified on DownloadDocument.");
+            lock (DocList)
+                if (DocList.TryGetValue(documentId, out doc) == false)
+                    throw new System.Exception("Invalid Document Id specified on DownloadDocument.");
 
             //the stored file is named after the doc id
             string fileName = Path.ChangeExtension(doc.entityId, Path.GetExtension(doc.name));

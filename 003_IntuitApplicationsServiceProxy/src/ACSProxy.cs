@@ -43,7 +43,7 @@ namespace Intuit.Applications.ServiceProxy
         }
 
         /// <summary>
-        /// Builds a new DTO on every call. The Specified flags are set to true so the XML
+        /// Builds a new DTO on every call. The source and type Specified flags are set to true so the XML
         /// serializer writes those value-type fields instead of leaving them out.
         /// </summary>
         internal Intuit.Applications.ServiceProxy.ACS.acsActivityDTO ToACSActivityDTO()
@@ -59,8 +59,8 @@ namespace Intuit.Applications.ServiceProxy
             activityDTO.sourceSpecified = true;
             activityDTO.type = (acsActivityType)System.Enum.Parse( typeof(acsActivityType), Type.ToString(), true );
             activityDTO.typeSpecified = true;
-            activityDTO.createdSpecified = true;
-            activityDTO.modifiedSpecified = true;
+            activityDTO.createdSpecified = false;
+            activityDTO.modifiedSpecified = false;
             activityDTO.sourceSpecified = true;
             activityDTO.typeSpecified = true;
             // Usage information

@@ -38,11 +38,12 @@ namespace Intuit.Applications.TIPUI.Dialogs
         /// </summary>
         internal static bool Execute(HelpEventHandler onHelpClick)
         {
-            ConfirmCloseWithoutSaveingDialog dialog = new ConfirmCloseWithoutSaveingDialog();
+            using (ConfirmCloseWithoutSaveingDialog dialog = new ConfirmCloseWithoutSaveingDialog())
+            {
+                dialog.OnHelpClick = onHelpClick;
 
-            dialog.OnHelpClick = onHelpClick;
-
-            return (dialog.ShowDialog() == DialogResult.OK);
+                return (dialog.ShowDialog() == DialogResult.OK);
+            }
         }
 
         private HelpEventHandler OnHelpClick { get; set; }

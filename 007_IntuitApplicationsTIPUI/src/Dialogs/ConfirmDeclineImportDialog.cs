@@ -59,11 +59,12 @@ namespace Intuit.Applications.TIPUI.Dialogs
         /// </summary>
         internal static bool Execute(HelpEventHandler onHelpClick)
         {
-            ConfirmDeclineImportDialog dialog = new ConfirmDeclineImportDialog();
+            using (ConfirmDeclineImportDialog dialog = new ConfirmDeclineImportDialog())
+            {
+                dialog.OnHelpClick = onHelpClick;
 
-            dialog.OnHelpClick = onHelpClick;
-
-            return (dialog.ShowDialog() == DialogResult.OK);
+                return (dialog.ShowDialog() == DialogResult.OK);
+            }
         }
 
         private HelpEventHandler OnHelpClick { get; set; }

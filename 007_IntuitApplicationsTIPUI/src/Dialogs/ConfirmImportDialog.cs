@@ -59,11 +59,12 @@ namespace Intuit.Applications.TIPUI.Dialogs
                 return true;
             }
 
-            ConfirmImportDialog dialog = new ConfirmImportDialog();
+            using (ConfirmImportDialog dialog = new ConfirmImportDialog())
+            {
+                dialog.OnHelpClick = onHelpClick;
 
-            dialog.OnHelpClick = onHelpClick;
-
-            return (dialog.ShowDialog() == DialogResult.OK);
+                return (dialog.ShowDialog() == DialogResult.OK);
+            }
         }
 
         private HelpEventHandler OnHelpClick { get; set; }

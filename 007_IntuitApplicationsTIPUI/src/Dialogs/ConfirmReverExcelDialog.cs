@@ -36,11 +36,12 @@ namespace Intuit.Applications.TIPUI.Dialogs
 
         internal static bool Execute(HelpEventHandler onHelpClick)
         {
-            ConfirmReverExcelDialog dialog = new ConfirmReverExcelDialog();
+            using (ConfirmReverExcelDialog dialog = new ConfirmReverExcelDialog())
+            {
+                dialog.OnHelpClick = onHelpClick;
 
-            dialog.OnHelpClick = onHelpClick;
-
-            return (dialog.ShowDialog() == DialogResult.OK);
+                return (dialog.ShowDialog() == DialogResult.OK);
+            }
         }
 
         private HelpEventHandler OnHelpClick { get; set; }

@@ -360,6 +360,7 @@ namespace Intuit.Applications.TIPUI
             rect.Inflate(DIAGNOSTIC_PEN_WIDTH, DIAGNOSTIC_PEN_WIDTH);
 
             graphics.DrawRectangle(outputPen, rect);
+            outputPen.Dispose();
         }
 
         /// <summary>
@@ -375,6 +376,7 @@ namespace Intuit.Applications.TIPUI
 
             Pen pen = new System.Drawing.Pen(e.Appearance.BackColor);
             e.Graphics.DrawRectangle(pen, e.Bounds);
+            pen.Dispose();
 
             if (reviewedDocument.ReviewedDocument)
             {

@@ -422,6 +422,11 @@ namespace Intuit.Applications.TIPUI
 
             _ContextOrigin = GridViewStandardFormDetails.GridControl.PointToScreen(e.Location);
 
+            if (_ContextForm != null)
+            {
+                ShutDownContext();
+            }
+
             _ContextField = fld;
 
             _ContextForm = new PDFContextForm(_ContextZoomOutLevel.Value);

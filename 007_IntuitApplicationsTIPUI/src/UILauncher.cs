@@ -27,7 +27,14 @@ namespace Intuit.Applications.TIPUI
         return ImportPreviewResult.Empty;
       }
 
-      _MainUI.ShowDialog();
+      try
+      {
+        _MainUI.ShowDialog();
+      }
+      finally
+      {
+        _MainUI.Dispose();
+      }
 
       return _Presenter.PreviewResult;
     }

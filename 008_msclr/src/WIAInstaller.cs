@@ -18,7 +18,7 @@ class WIAInstaller
         if (NeedToInstallWIA())
         {
             // /s runs regsvr32 silently, so neither success nor failure shows a dialog.
-            args = "/s " + GetWIAFullPath();
+            args = "/s \"" + GetWIAFullPath() + "\"";
             processStartInfo = new System.Diagnostics.ProcessStartInfo("regsvr32.exe", args);
             if (!WIAInstaller.HasAdminPrivilege())
                 processStartInfo.Verb = "runas";

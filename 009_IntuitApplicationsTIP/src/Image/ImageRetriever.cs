@@ -119,9 +119,6 @@ namespace Intuit.Applications.TIP.Image
                 int contextWidth = 384; // 384 = 6 x 64, 72 * 6 = 432 pixels @ 300 dpi
                 int contextHeight = 192; // 192 = 3 x 64, 72 * 3 = 216 pixels @ 300 dpi
 
-                Bitmap contextBmp;
-                contextBmp = new Bitmap(contextWidth, contextHeight, PixelFormat.Format32bppRgb);
-
                 // Throws if GetBitmap has not yet recorded this field; the catch turns that into
                 // null.
                 Rectangle fieldPosition = this._OCRContextPosition[field];
@@ -129,6 +126,9 @@ namespace Intuit.Applications.TIP.Image
                 int fieldYMinPixel = fieldPosition.Top;
                 int fieldWidth = fieldPosition.Width;
                 int fieldHeight = fieldPosition.Height;
+
+                Bitmap contextBmp;
+                contextBmp = new Bitmap(contextWidth, contextHeight, PixelFormat.Format32bppRgb);
 
                 Graphics contextG;
                 contextG = Graphics.FromImage(contextBmp);
@@ -151,6 +151,7 @@ namespace Intuit.Applications.TIP.Image
 
                 Rectangle ocrImageRect = new Rectangle(fieldXCenter - X, fieldYCenter - Y, ZoomContextWidth, ZoomContextHeight);
                 contextG.DrawImage(this._OCRPageImage, contextRect, ocrImageRect, GraphicsUnit.Pixel);
+                contextG.Dispose();
 
                 return contextBmp;
             }
@@ -168,8 +169,11 @@ namespace Intuit.Applications.TIP.Image
                 new PDFImageGrabber(_PDFFilename);
             // Copies the extracted image into a Bitmap; if the page yields no image, this fails
             // and GetBitmap returns null.
-            this._OCRPageImage =
-                new Bitmap(_ImageGrabber.GetImage(pageNumber));
+            using (System.Drawing.Image pageImage = _ImageGrabber.GetImage(pageNumber))
+            {
+                this._OCRPageImage =
+                    new Bitmap(pageImage);
+            }
             // The page is set only after extraction succeeds, so a failed load leaves -1 and the
             // next request retries.
             _CurrentPage = pageNumber;
@@ -200,6 +204,7 @@ namespace Intuit.Applications.TIP.Image
             try
             {
                 fieldG.DrawImage(this._OCRPageImage, fieldRectangle, ocrImageRect, GraphicsUnit.Pixel);
+                fieldG.Dispose();
                 // Remove green from text image
                 fieldBmp = RemoveGreenFrom(fieldBmp);
             }

@@ -62,7 +62,11 @@ namespace Intuit.Applications.TIP.MapData
                 throw new ArgumentNullException("docMapStream");
             }
 
-            object curObject = SerializeHelper.Deserialize(curStream, typeof(DocumentMappings));
+            object curObject;
+            using (curStream)
+            {
+                curObject = SerializeHelper.Deserialize(curStream, typeof(DocumentMappings));
+            }
 
             if (curObject == null)
             {

@@ -326,14 +326,22 @@ namespace Intuit.Applications.TIP.PTIPayload
             _XLSApplication.Visible = false;
             // Every optional argument of Workbooks.Open is passed as Type.Missing so Excel applies
             // its defaults. A missing or unreadable file makes Open throw out of the constructor.
-            _XLSWorkbook = _XLSApplication.Workbooks.Open(xlsFileName,
-                                                          Type.Missing, Type.Missing,
-                                                          Type.Missing, Type.Missing,
-                                                          Type.Missing, Type.Missing,
-                                                          Type.Missing, Type.Missing,
-                                                          Type.Missing, Type.Missing,
-                                                          Type.Missing, Type.Missing,
-                                                          Type.Missing, Type.Missing);
+            try
+            {
+                _XLSWorkbook = _XLSApplication.Workbooks.Open(xlsFileName,
+                                                              Type.Missing, Type.Missing,
+                                                              Type.Missing, Type.Missing,
+                                                              Type.Missing, Type.Missing,
+                                                              Type.Missing, Type.Missing,
+                                                              Type.Missing, Type.Missing,
+                                                              Type.Missing, Type.Missing,
+                                                              Type.Missing, Type.Missing);
+            }
+            catch
+            {
+                Close();
+                throw;
+            }
             //  Open the 1099-B MapDocType.
             _MapDoc = MapLoader.Instance.DocumentMappings.GetMapDocumentByID("1099-B");
         }
@@ -540,9 +548,9 @@ namespace Intuit.Applications.TIP.PTIPayload
                 // throws if the file does not exist.
                 Stream memStream = new MemoryStream();
                 FileUtils.CopyStream(fileStream, memStream);
-                // Entry names take the form "SESSIONID/filename" with only the session part
-                // upper-cased. Session "ab12" and file "C:\data\scan.pdf" give "AB12/scan.pdf".
-                fileName = _SessionId.ToUpper() + "/" + Path.GetFileName(fileName);
+                // Entry names take the form "SESSIONID/FILENAME", wholly upper-cased to match the
+                // keys from Load. Session "ab12" and file "C:\data\scan.pdf" give "AB12/SCAN.PDF".
+                fileName = (_SessionId + "/" + Path.GetFileName(fileName)).ToUpper();
                 // An existing entry of the same name is disposed and removed first, so Add cannot
                 // throw on a duplicate key.
                 if (ptiPayload.Files.ContainsKey(fileName))

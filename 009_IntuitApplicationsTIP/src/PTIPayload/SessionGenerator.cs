@@ -138,8 +138,8 @@ namespace Intuit.Applications.TIP.PTIPayload
             // Find the first field in the recognition results that matches the specified fieldID
             ResultField foundResultField = recognitionResults.Field.FirstOrDefault(field => Compare.IsMatch(field.ID, fieldID));
             // Only the first matching result field and its first value are used. A match whose
-            // Value array is null falls through to the empty string.
-            if ((foundResultField != null) && (foundResultField.Value != null))
+            // Value array is null or empty falls through to the empty string.
+            if ((foundResultField != null) && (foundResultField.Value != null) && (foundResultField.Value.Length > 0))
             {
                 return foundResultField.Value[0].Value;
             }

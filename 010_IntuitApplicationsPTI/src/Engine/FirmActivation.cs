@@ -89,10 +89,10 @@ namespace Intuit.Applications.PTI.Engine
                 Boolean isActive = jobs.Count > 0;
 
                 updateFirmPTIActive(isActive);
+                return isActive;
             }
 
-            // If writing the file failed, it is still missing and this read throws
-            // FileNotFoundException.
+            // The file existed before this check, so its stored state is read.
             return getFirmPTIActive();
         }
 

@@ -88,8 +88,8 @@ namespace Intuit.Applications.PTI.Engine
         /// <returns></returns>
         private List<Job> readCache(string cacheFile)
         {
-            // Starts empty so that a missing file and an unreadable file both return an empty
-            // list, never null.
+            // Starts empty so that a missing file and a file that fails to deserialize both return
+            // an empty list, never null.
             List<Job> cachedJobs = new List<Job>();
             if (!File.Exists(cacheFile))
             {
@@ -104,9 +104,14 @@ namespace Intuit.Applications.PTI.Engine
             }
             catch (Exception ex)
             {
-                // A file that fails to deserialize is treated as empty, so the next write replaces
-                // it with only the jobs in that later call's list.
+                // A file that cannot be opened now, being locked say, is rethrown, so the caller
+                // skips its write and the stored jobs stay in the file. A file that fails to
+                // deserialize is treated as empty, so the next write replaces it.
                 m_Logger.LogException(LogLevel.Debug, "Error reading cache file: " + cacheFile, ex);
+                if (ex is IOException)
+                {
+                    throw;
+                }
             }
             return cachedJobs;
         }

@@ -81,9 +81,12 @@ namespace Intuit.Applications.PTISL.Tests
         [Fact]
         public void SubmitJob_ForTwoClients_CachesEachAsProcessing()
         {
+            Func<string[]> tempZips = () => Directory.GetFiles(Path.GetTempPath(), "tmp*.tmp").Where(f => File.ReadAllBytes(f).Take(2).SequenceEqual(new byte[] { 0x50, 0x4B })).ToArray();
+            string[] zipsBefore = tempZips();
             m_Pti.Authenticate();
             string first = Submit("42", "U1"), second = Submit("43", "U2");
             Assert.NotEqual(first, second);
+            Assert.Empty(tempZips().Except(zipsBefore));
             Assert.Equal("Processing", m_Pti.GetCachedJobForClient("42", "U1", first).Status);
             IPTIJob cached = m_Pti.GetCachedJobForClient("43", "U2", second);
             Assert.Equal("Processing", cached.Status);

@@ -62,6 +62,7 @@ namespace Intuit.Applications.PTI.Engine
           finally
           {
             CleanUp(request);
+            DeleteTempFile(str);
           }
         }
 
@@ -88,8 +89,32 @@ namespace Intuit.Applications.PTI.Engine
         {
             // GetTempFileName creates an empty, uniquely named file, which ZipUtil then fills.
             string str = Path.GetTempFileName();
-            ZipUtil.Zip(request.Documents, str);
+            try
+            {
+              ZipUtil.Zip(request.Documents, str);
+            }
+            catch
+            {
+              DeleteTempFile(str);
+              throw;
+            }
             return str;
+        }
+
+        private static void DeleteTempFile(string path)
+        {
+          if (string.IsNullOrEmpty(path))
+          {
+            return;
+          }
+          try
+          {
+            File.Delete(path);
+          }
+          catch (System.Exception ex)
+          {
+            m_Logger.TraceException("An exception occurred deleting the temporary zip file", ex);
+          }
         }
 
         private static void CleanUp(JobRequest request)

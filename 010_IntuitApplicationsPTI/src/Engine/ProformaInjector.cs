@@ -80,9 +80,10 @@ namespace Intuit.Applications.PTI.Engine
         private MemoryStream GetZipStream(ZipEntry entry)
         {
             MemoryStream str = new MemoryStream();
-            Stream inputStream = m_ZipFile.GetInputStream(entry);
-
-            StreamUtilities.CopyStream(inputStream, str);
+            using (Stream inputStream = m_ZipFile.GetInputStream(entry))
+            {
+                StreamUtilities.CopyStream(inputStream, str);
+            }
             return str;
         }
 

@@ -425,7 +425,7 @@ namespace Intuit.Applications.PTI.Util
                 {
                     // System.Drawing reports an unrecognised image format as OutOfMemoryException,
                     // which is turned into an ArgumentException here.
-                    System.Drawing.Image.FromFile(fileName, false);
+                    System.Drawing.Image.FromFile(fileName, false).Dispose();
                 }
                 catch (OutOfMemoryException ex)
                 {

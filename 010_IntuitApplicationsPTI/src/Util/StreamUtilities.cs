@@ -23,7 +23,7 @@ namespace Intuit.Applications.PTI.Util
             MemoryStream destinationStream = new MemoryStream();
             // The file is opened before the try, so a missing file throws at once. The memory
             // stream returned belongs to the caller.
-            FileStream sourceStream = new FileStream(zipFileName, FileMode.Open);
+            FileStream sourceStream = new FileStream(zipFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             
             try
             {

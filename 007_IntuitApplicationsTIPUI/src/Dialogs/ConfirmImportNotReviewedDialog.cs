@@ -41,11 +41,12 @@ namespace Intuit.Applications.TIPUI.Dialogs
                 return true;
             }
 
-            ConfirmImportNotReviewedDialog dialog = new ConfirmImportNotReviewedDialog();
+            using (ConfirmImportNotReviewedDialog dialog = new ConfirmImportNotReviewedDialog())
+            {
+                dialog.OnHelpClick = onHelpClick;
 
-            dialog.OnHelpClick = onHelpClick;
-
-            return (dialog.ShowDialog() == DialogResult.OK);
+                return (dialog.ShowDialog() == DialogResult.OK);
+            }
         }
 
         private HelpEventHandler OnHelpClick { get; set; }

@@ -850,11 +850,13 @@ namespace Intuit.Applications.PTI.Engine
         /// <returns></returns>
         public bool ShowSubmissionInProgressDialog( bool dontShowAgainOption = false )
         {
-            SubmissionInProgressDialog dialog = new SubmissionInProgressDialog( dontShowAgainOption );
-            dialog.ShowDialog();
-            // Returns the "don't show again" state after the modal dialog closes, whichever way it
-            // was closed.
-            return dialog.IsDontShowAgainChecked;
+            using (SubmissionInProgressDialog dialog = new SubmissionInProgressDialog( dontShowAgainOption ))
+            {
+                dialog.ShowDialog();
+                // Returns the "don't show again" state after the modal dialog closes, whichever way
+                // it was closed.
+                return dialog.IsDontShowAgainChecked;
+            }
         }
 
         public bool IsFirmPTIActive()
@@ -924,10 +926,12 @@ namespace Intuit.Applications.PTI.Engine
         /// <returns></returns>
         public Job ShowMultiJobDialog(string clientNumber, string uniqueClientId)
         {
-            MultiClient clientJobPrompt = new MultiClient(m_Configuration, clientNumber, uniqueClientId);
-            clientJobPrompt.ShowDialog();
-            // The selection is read after the modal dialog closes.
-            return clientJobPrompt.getJobClicked();
+            using (MultiClient clientJobPrompt = new MultiClient(m_Configuration, clientNumber, uniqueClientId))
+            {
+                clientJobPrompt.ShowDialog();
+                // The selection is read after the modal dialog closes.
+                return clientJobPrompt.getJobClicked();
+            }
         }
     }
 

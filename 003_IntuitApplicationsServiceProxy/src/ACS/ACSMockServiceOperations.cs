@@ -129,8 +129,9 @@ namespace Intuit.Applications.ServiceProxy.ACS
         {
             CheckSession(sessionContext);
             acsDocumentDTO stored;
-            if (!ACSMockDataStore.DocList.TryGetValue(document.entityId, out stored))
-                throw new ACSEntityNotFoundException("Document not found: " + document.entityId);
+            lock (ACSMockDataStore.DocList)
+                if (!ACSMockDataStore.DocList.TryGetValue(document.entityId, out stored))
+                    throw new ACSEntityNotFoundException("Document not found: " + document.entityId);
             if (!string.IsNullOrEmpty(document.description))
                 stored.description = document.description;
             if (!string.IsNullOrEmpty(document.name))
@@ -144,7 +145,8 @@ namespace Intuit.Applications.ServiceProxy.ACS
         {
             CheckSession(sessionContext);
             acsDocumentDTO document;
-            ACSMockDataStore.DocList.TryGetValue(documentId, out document);
+            lock (ACSMockDataStore.DocList)
+                ACSMockDataStore.DocList.TryGetValue(documentId, out document);
             return document;
         }
 

@@ -42,7 +42,8 @@ namespace Intuit.Applications.ServiceProxy.DES
                     result.entityId = ACSMockDataStore.UploadDocument(file, "Result of job " + job.entityId, null, content);
                     result.name = Path.GetFileName(file);
                     result.docSize = content.Length;
-                    result.mimeType = ACSMockDataStore.DocList[result.entityId].mimeType;
+                    lock (ACSMockDataStore.DocList)
+                        result.mimeType = ACSMockDataStore.DocList[result.entityId].mimeType;
                     results.Add(result);
                 }
             }

@@ -45,7 +45,7 @@ namespace Intuit.Applications.ServiceProxy.Utilities
 
                 // The using block releases the file handle here, while the caller owns the
                 // returned MemoryStream.
-                using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     // read the file in chucks of 2KB
                     count = fileStream.Read(buffer, 0, buffer.Length);

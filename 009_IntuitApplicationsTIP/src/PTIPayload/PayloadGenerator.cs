@@ -541,7 +541,7 @@ namespace Intuit.Applications.TIP.PTIPayload
         private void UpdatePayloadStream(PTIPayload ptiPayload, String fileName)
         {
             //  Update the stream for the data that's present already in the payload.
-            using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 // The file is copied fully into memory so the FileStream can close at the end of
                 // the using block while the payload keeps the bytes until Save. FileMode.Open

@@ -24,7 +24,7 @@ namespace Intuit.Applications.PTI.Command
 
             Launch launch = null;
 
-            using (FileStream xmlInput = new FileStream(commandFileName, FileMode.Open))
+            using (FileStream xmlInput = new FileStream(commandFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 XmlSerializer xmlDeserialization = new XmlSerializer(typeof(Launch));
                 launch = xmlDeserialization.Deserialize(xmlInput) as Launch;

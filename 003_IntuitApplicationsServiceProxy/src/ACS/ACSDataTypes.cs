@@ -1,9 +1,10 @@
 /*
- * The account-service transfer types that ACS.4.cs and the generated client name but that are not
- * held there: the common base, the session context, and the entitlement, person, document,
- * offering, activity, usage, order (with its payment authorization, lines and quote) records, with
- * the members the proxies map. Same shape as ACS.4.cs: public properties over private fields,
- * unqualified elements, and a ...Specified flag beside each optional value.
+ * The account-service transfer types that ACSClientDataTypes.cs and the generated client name but
+ * that are not held there: the common base, the session context, and the entitlement, person,
+ * document, offering, activity, usage, order (with its payment authorization, lines and quote)
+ * records, with the members the proxies map. Same shape as ACSClientDataTypes.cs: public
+ * properties over private fields, unqualified elements, and a ...Specified flag beside each
+ * optional value.
  */
 using System;
 using System.CodeDom.Compiler;

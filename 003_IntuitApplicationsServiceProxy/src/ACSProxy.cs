@@ -30,8 +30,8 @@ namespace Intuit.Applications.ServiceProxy
             Notes = activityDTO.notes != null ? activityDTO.notes : String.Empty;
             // When sourceSpecified is false, Source is set to the Origin value 0 rather than left
             // as it was.
-            Source = (Origin)(activityDTO.sourceSpecified ? ((Origin)System.Enum.Parse( typeof(Origin), activityDTO.source.ToString(), true ) ) : 0);
-            Type = (ActivityType)(activityDTO.typeSpecified ? ((ActivityType)System.Enum.Parse( typeof(ActivityType), activityDTO.type.ToString(), true ) ) : 0);
+            Source = activityDTO.sourceSpecified ? ((Origin)System.Enum.Parse( typeof(Origin), activityDTO.source.ToString(), true ) ) : 0;
+            Type = activityDTO.typeSpecified ? ((ActivityType)System.Enum.Parse( typeof(ActivityType), activityDTO.type.ToString(), true ) ) : 0;
 
             // With no usage block, Usage keeps its current values, which are the constructor's ""
             // and -1 on a fresh object.

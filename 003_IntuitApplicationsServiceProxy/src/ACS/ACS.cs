@@ -386,7 +386,7 @@ namespace Intuit.Applications.ServiceProxy.ACS {
                     throw new ArgumentNullException("httPResponse", "Error during file upload transfer.");
 
                 if (httPResponse.StatusCode != HttpStatusCode.OK)
-                    throw new Exception(string.Format("File transfer request failed with status code {0}.\n{1}", ((HttpStatusCode)httPResponse.StatusCode).ToString(), httPResponse.StatusDescription));
+                    throw new Exception(string.Format("File transfer request failed with status code {0}.\n{1}", httPResponse.StatusCode.ToString(), httPResponse.StatusDescription));
 
                 string response = string.Empty;
                 using (var reader = new System.IO.StreamReader(httPResponse.GetResponseStream()))

@@ -242,9 +242,7 @@ namespace Intuit.Applications.PTISL
 			m_Logger.Info("GetCachedJobForClient: " + clientNumber + ", " + uniqueClientId + ", " + jobId);
 			try
 			{
-				var jobs = new PTIJobList();
 				PTIJob ptiJob = null;
-				jobs.ClientNumber = clientNumber;
 				List<Job> cachedJobs = m_Engine.GetCachedJobsForClient(clientNumber, uniqueClientId);
 				foreach (var job in cachedJobs)
 				{

@@ -61,8 +61,6 @@ namespace Intuit.Applications.ServiceProxy
             activityDTO.typeSpecified = true;
             activityDTO.createdSpecified = false;
             activityDTO.modifiedSpecified = false;
-            activityDTO.sourceSpecified = true;
-            activityDTO.typeSpecified = true;
             // Usage information
             activityDTO.usage = new acsUsageInformationDTO();
             // UnitAmount is always marked as present, so an activity whose amount was never set

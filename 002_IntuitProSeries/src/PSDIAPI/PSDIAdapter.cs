@@ -434,7 +434,6 @@ namespace Intuit.ProSeries.PSDIAPI
             // the ".z" name is returned.
             while(File.Exists(strZipName) || File.Exists(strIZipName))
             {
-               strZipName = "";
                 uiExtNum = uiExtNum + 1;
                 strZipName = string.Format("{0}{1}.{2}{3}", zipFolderName, dataPath, "z", uiExtNum.ToString());
                 strIZipName = string.Format("{0}{1}.{2}{3}", zipFolderName, dataPath, "iz", uiExtNum.ToString());

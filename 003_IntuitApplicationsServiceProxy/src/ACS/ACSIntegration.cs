@@ -53,7 +53,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
         /// CreateSessionContext refuses any endpoint whose major version is below this value,
         /// before contacting the session service.
         /// </summary>
-        private const int ACS_CURRENT_MAJOR_VERSION = 3;
+        internal const int ACS_CURRENT_MAJOR_VERSION = 3;
         
         /// <summary>
         /// Taken once from ACSServiceFactory at construction; every service call in this class goes

@@ -112,7 +112,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
     {
       // The mock has no version file beside it; it serves the major version this proxy requires.
       if ( ServiceProxyFactory.Settings.ACSMockService )
-        return new Version( 3, 0 );
+        return new Version( ACSIntegration.ACS_CURRENT_MAJOR_VERSION, 0 );
 
       // After the first successful read the cached value is returned without any request.
       if ( _ACSVersion != null )

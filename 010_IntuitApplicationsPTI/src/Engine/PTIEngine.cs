@@ -438,13 +438,13 @@ namespace Intuit.Applications.PTI.Engine
             // this way.
 
             // if they're not BW then increment the "NOT BW" category
-            if (((int)results & 1) > 0)
+            if ((results & TiffUtilities.TiffQuality.BadColorSpace) != 0)
                 notBW++;
             else
                 BW++;
 
             // if they're not 300 dpi then increment "NOT 300DPI"
-            if (((int)results & 2) > 0)                
+            if ((results & TiffUtilities.TiffQuality.BadResolution) != 0)                
                 dpiNOT300++;
             else
                 dpi300++;
@@ -472,13 +472,13 @@ namespace Intuit.Applications.PTI.Engine
                 // because PDFs return a set of bit flags, we process them this way
                 PdfUtilities.ScannedImageQuality quality = qualities[0];
                 // if they're not 300 dpi then increment "NOT 300DPI"
-                if (((int)quality & 2) > 0)
+                if ((quality & PdfUtilities.ScannedImageQuality.Not300DPI) != 0)
                     dpiNOT300++;
                 else
                     dpi300++;
                 
                 // if they're not BW then increment the "NOT BW" category
-                if (((int)quality & 1) > 0)
+                if ((quality & PdfUtilities.ScannedImageQuality.NotBlackAndWhite) != 0)
                     notBW++;
                 else
                     BW++;

@@ -194,9 +194,9 @@ namespace Intuit.Applications.PTI.Engine
             // then [D,B,C,A,E].
             List<Job> jobList = new List<Job>();
 
-            int FAILED = 0;
-            int RECEIVEDRESULTS = 0;
-            int JOBSSENTTODES = 0;
+            int failedCount = 0;
+            int receivedResultsCount = 0;
+            int sentToDesCount = 0;
 
             foreach (Job job in allJobs)
             {
@@ -212,29 +212,29 @@ namespace Intuit.Applications.PTI.Engine
                     // Inserting at index 0 puts each later FAILED job ahead of earlier ones, so
                     // that group ends up in reverse arrival order.
                     jobList.Insert(0, job);
-                    FAILED++;
+                    failedCount++;
                 }
                 // if received results
                 else if (job.Status.Equals("RECEIVEDRESULTS"))
                 {
-                    // Inserting at the FAILED count places the job at the head of the
+                    // Inserting at the failed count places the job at the head of the
                     // RECEIVEDRESULTS group, which also reverses that group's arrival order.
-                    jobList.Insert(FAILED, job);
-                    RECEIVEDRESULTS++;
+                    jobList.Insert(failedCount, job);
+                    receivedResultsCount++;
                 }
                 else if (job.Status.Equals("ACCEPTEDBYDES") ||
                     job.Status.Equals("SUBMITTED"))
                 {
                     // ACCEPTEDBYDES and SUBMITTED share one group, which starts after the failed
                     // and received-results jobs.
-                    jobList.Insert(FAILED + RECEIVEDRESULTS, job);
-                    JOBSSENTTODES++;
+                    jobList.Insert(failedCount + receivedResultsCount, job);
+                    sentToDesCount++;
                 }
                 else
                 {
                     // Any other status is appended at the end, which equals the sum of the three
                     // counters, so these jobs keep their arrival order.
-                    jobList.Insert(FAILED + RECEIVEDRESULTS + JOBSSENTTODES, job);
+                    jobList.Insert(failedCount + receivedResultsCount + sentToDesCount, job);
                 }
             }
             return jobList;
@@ -606,9 +606,8 @@ namespace Intuit.Applications.PTI.Engine
 
         internal string GetTaxProductNameWithoutYear()
         {
-            // The cast to object still dispatches to the enum's own ToString, so this returns the
-            // same text as GetTaxProductName.
-            return ((object)m_Configuration.Product).ToString();
+            // Returns the same text as GetTaxProductName.
+            return m_Configuration.Product.ToString();
         }
 
         /// <summary>
@@ -1057,17 +1056,17 @@ namespace Intuit.Applications.PTI.Engine
             {
                 // A new thread is made for every metric, and the caller does not wait for it.
                 ParameterizedThreadStart threadMethod = new ParameterizedThreadStart(SendToQuickbase);                
-                Thread backgroundThread = new Thread(threadMethod);
+                Thread metricThread = new Thread(threadMethod);
                 // IsBackground false makes this a foreground thread, so process exit waits for the
                 // send to finish.
-                backgroundThread.IsBackground = false;
+                metricThread.IsBackground = false;
                 var metricparams = new MetricParams();
                 metricparams.Firm = firm;
                 metricparams.Action = action;
                 metricparams.Notes = notes;
                 // The parameters travel as an object and are cast back to MetricParams inside
                 // SendToQuickbase.
-                backgroundThread.Start((object)metricparams);
+                metricThread.Start(metricparams);
             }
             catch (Exception tse)
             {
@@ -1084,8 +1083,8 @@ namespace Intuit.Applications.PTI.Engine
                 // Follows the same one-thread-per-record pattern as LogMetric, but the action is
                 // not checked first, so a thread always starts.
                 ParameterizedThreadStart threadMethod = new ParameterizedThreadStart(SendToDPIQuickbase);
-                Thread backgroundThread = new Thread(threadMethod);
-                backgroundThread.IsBackground = false;
+                Thread metricThread = new Thread(threadMethod);
+                metricThread.IsBackground = false;
 
                 var metricparams = new MetricDPIParams();
                 metricparams.Firm = firm;
@@ -1094,7 +1093,7 @@ namespace Intuit.Applications.PTI.Engine
                 metricparams.countNON300DPI = countNON300DPI;
                 metricparams.countNONBWImages = countNONBWImages;
                 metricparams.jobId = jobId;
-                backgroundThread.Start((object)metricparams);
+                metricThread.Start(metricparams);
             }
              catch (Exception tse)
             {

@@ -35,8 +35,7 @@ namespace Intuit.Applications.PTI.Engine
             // jobs. ShowCompleted is read on every call, so toggling it affects the next refresh.
             ICollection<Job> allJobs = m_SAPService.GetJobStatuses(false);
             AddCompletedJobs(allJobs);
-            List<Job> jobs = FilterByTaxProductAndYear(allJobs);
-            return jobs;
+            return FilterByTaxProductAndYear(allJobs);
         }
 
         private void AddCompletedJobs(ICollection<Job> allJobs)

@@ -293,8 +293,7 @@ namespace Intuit.Applications.PTI.Engine
             // four-part version.
             System.Reflection.Assembly assem = System.Reflection.Assembly.GetExecutingAssembly();
             Version assemVersion = assem.GetName().Version;
-            string version = assemVersion.ToString();
-            return version;
+            return assemVersion.ToString();
         }
 
         private void SetApplicationVersion()

@@ -326,8 +326,7 @@ namespace Intuit.Applications.PTI.Engine
             ValidateSelf();
             // The product is passed both on its own and inside the configuration object.
             JobStatuser jobStatuser = new JobStatuser(m_Services, m_Configuration.Product, m_Configuration);
-            ICollection<Job> jobList  = jobStatuser.GetJobStatuses();
-            return jobList;
+            return jobStatuser.GetJobStatuses();
         }
         
         /// <summary>
@@ -663,9 +662,7 @@ namespace Intuit.Applications.PTI.Engine
             JobDownloader jobDownloader = new JobDownloader(m_Services);
             // Returns the name of the downloaded file inside downloadFolder, as chosen by
             // JobDownloader.
-            string fileName = jobDownloader.Download(jobId, downloadFolder);
-
-            return fileName;
+            return jobDownloader.Download(jobId, downloadFolder);
         }
 
         public void MarkJobDownloaded(string jobId)
@@ -912,8 +909,7 @@ namespace Intuit.Applications.PTI.Engine
             ClientPasswordPromptDelegate clientPasswordPromptEvent, out DMSClient resolvedClient)
         {
             DMSClientResolver resolver = new DMSClientResolver(resolveClientEvent, clientPasswordPromptEvent);
-            ResolveDMSFolderStatus status = resolver.ResolveClient(client, out resolvedClient);
-            return status;
+            return resolver.ResolveClient(client, out resolvedClient);
         }
 
         /// <summary>

@@ -75,8 +75,7 @@ namespace Intuit.Applications.PTI.Util {
 
         internal static string GetExecutablePath() {
             // The trailing backslash lets callers append a file name directly.
-            string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
-            return path;
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
         }
 
 

@@ -109,12 +109,10 @@ namespace Intuit.Applications.PTI.Engine.DMS
             {
                 // Registry.GetValue returns null when the key or value is absent, so InstallPath
                 // can be null.
-                string path = (string)Registry.GetValue(
+                return (string)Registry.GetValue(
                     DMSConstants.c_DMSRegistryRootKeyPath,
                     DMSConstants.c_DMSRegistryProgramKey,
                     null);
-
-                return path;
             }
         }
 
@@ -151,8 +149,7 @@ namespace Intuit.Applications.PTI.Engine.DMS
 
             // The version comes from the program file named in the registry, not from the COM
             // server.
-            FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(installPath);
-            return versionInfo;
+            return FileVersionInfo.GetVersionInfo(installPath);
         }
 
         private bool CheckIsVersionSupported()

@@ -139,9 +139,8 @@ namespace Intuit.Applications.TIPUI
 
             // The as-cast gives null when nothing is selected or the item is not an IIssuerPayer.
             // The Edit link is enabled only when the selection is not a prior-year issuer.
-            var IssuerPayer = cbPriorYearFormMatch.SelectedItem as Intuit.Applications.TIP.Interfaces.IIssuerPayer;
-            bool editIssuerEnable = !_Presenter.IsPriorYearIssuer(IssuerPayer);
-            SetEditIssuerEnable(editIssuerEnable);
+            var issuerPayer = cbPriorYearFormMatch.SelectedItem as Intuit.Applications.TIP.Interfaces.IIssuerPayer;
+            SetEditIssuerEnable(!_Presenter.IsPriorYearIssuer(issuerPayer));
             // Forces pnlEditorHeader_Paint to redraw the diagnostic outlines for the new values.
             pnlEditorHeader.Invalidate();
         }
@@ -184,7 +183,7 @@ namespace Intuit.Applications.TIPUI
         private void InitControls()
         {
             this.Text = string.Format("{0} - {1}",
-                "Pre-Import Review",
+                UIConst.PRODUCT_NAME,
                 Intuit.Applications.TIP.Inputs.TaxInputs.Instance.ClientName);
 
             lblPriorYearFormMatch.Text = string.Format("{0} Form Match", Intuit.Applications.TIP.Configuration.Instance.PriorYear);
@@ -640,9 +639,9 @@ namespace Intuit.Applications.TIPUI
         {
             Graphics graphics = e.Graphics;
 
-            Intuit.Applications.TIP.Interfaces.IIssuerPayer IssuerPayer = cbPriorYearFormMatch.SelectedItem as
+            Intuit.Applications.TIP.Interfaces.IIssuerPayer issuerPayer = cbPriorYearFormMatch.SelectedItem as
                    Intuit.Applications.TIP.Inputs.IssuerPayer;
-            bool priorYearIssuer = _Presenter.IsPriorYearIssuer(IssuerPayer);
+            bool priorYearIssuer = _Presenter.IsPriorYearIssuer(issuerPayer);
 
             Color pnlEditorHeaderBackColor = pnlEditorHeader.BackColor;
 
@@ -664,9 +663,9 @@ namespace Intuit.Applications.TIPUI
         {
             Graphics graphics = e.Graphics;
 
-            Intuit.Applications.TIP.Interfaces.IIssuerPayer IssuerPayer = cbPriorYearFormMatch.SelectedItem as
+            Intuit.Applications.TIP.Interfaces.IIssuerPayer issuerPayer = cbPriorYearFormMatch.SelectedItem as
                    Intuit.Applications.TIP.Inputs.IssuerPayer;
-            bool priorYearIssuer = _Presenter.IsPriorYearIssuer(IssuerPayer);
+            bool priorYearIssuer = _Presenter.IsPriorYearIssuer(issuerPayer);
 
             Color pnlPriorYearFormMatchBackColor = pnlPriorYearFormMatch.BackColor;
 

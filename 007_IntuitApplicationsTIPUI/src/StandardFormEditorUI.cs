@@ -533,9 +533,7 @@ namespace Intuit.Applications.TIPUI
             FieldInfo fieldInfo = typeof (GridView).GetField("fViewInfo", BindingFlags.NonPublic | BindingFlags.Instance);
             
             var viewInfo = fieldInfo.GetValue(GridViewStandardFormDetails) as GridViewInfo;
-            Rectangle cellBounds = viewInfo.GetGridCellInfo(gih.RowHandle, GridColumnPDFView).Bounds;
-            
-            return cellBounds;
+            return viewInfo.GetGridCellInfo(gih.RowHandle, GridColumnPDFView).Bounds;
         }
 
 

@@ -348,10 +348,8 @@ namespace Intuit.Applications.TIP
         {
             AssertSession();
 
-            IEnumerable<ISourceDocument> docs = _Session.SessionElements.AllDocuments
-                .Where(doc => Compare.IsMatch(doc.DocumentID, documentId));
-
-            return docs.ToList();
+            return _Session.SessionElements.AllDocuments
+                .Where(doc => Compare.IsMatch(doc.DocumentID, documentId)).ToList();
         }
 
         /// <summary>

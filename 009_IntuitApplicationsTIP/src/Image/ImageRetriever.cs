@@ -78,8 +78,7 @@ namespace Intuit.Applications.TIP.Image
                 int fieldWidth = CalcWidth(fieldXMinPixel, fieldXMaxPixel);
                 int fieldHeight = CalcHeight(fieldYMinPixel, fieldYMaxPixel);
 
-                Bitmap fieldBmp = GrabBitmapFromPDFBitmap(field, fieldXMinPixel, fieldYMinPixel, fieldWidth, fieldHeight);
-                return fieldBmp;
+                return GrabBitmapFromPDFBitmap(field, fieldXMinPixel, fieldYMinPixel, fieldWidth, fieldHeight);
             }
             catch
             {

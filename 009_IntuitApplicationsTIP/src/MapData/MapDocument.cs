@@ -51,10 +51,9 @@ namespace Intuit.Applications.TIP.MapData
             {
                 // The query is deferred, so every enumeration re-reads _Fields and reflects fields
                 // added after this getter was called.
-                IEnumerable<MapField> documentFields = from field in _Fields
-                                                       where !field.RowField
-                                                       select field;
-                return documentFields;
+                return from field in _Fields
+                       where !field.RowField
+                       select field;
             }
         }
 
@@ -63,10 +62,9 @@ namespace Intuit.Applications.TIP.MapData
         {
             get
             {
-                IEnumerable<MapField> rowFields = from field in _Fields
-                                                  where field.RowField
-                                                  select field;
-                return rowFields;
+                return from field in _Fields
+                       where field.RowField
+                       select field;
             }
         }
 

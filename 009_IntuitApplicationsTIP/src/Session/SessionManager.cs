@@ -27,8 +27,7 @@ namespace Intuit.Applications.TIP.Session
         private static string GetSessionFileName(string sessionId)
         {
             // Example: root R and ID 42 give R\42\Session.xml.
-            string sessionFilename = Path.Combine(GetSessionDataPath(sessionId), "Session.xml");
-            return sessionFilename;
+            return Path.Combine(GetSessionDataPath(sessionId), "Session.xml");
         }
 
         /// <summary>

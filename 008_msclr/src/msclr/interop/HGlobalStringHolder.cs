@@ -17,8 +17,7 @@ namespace msclr.interop
         /// </summary>
         public unsafe HGlobalStringHolder(char** _to_object, string _from_object)
         {
-            IntPtr stringPointer = Marshal.StringToHGlobalUni(_from_object);
-            _ip = stringPointer;
+            _ip = Marshal.StringToHGlobalUni(_from_object);
             *_to_object = (char*)_ip.ToPointer();
         }
 

@@ -33,8 +33,8 @@ namespace Intuit.Applications.TIPUI
     private void CenterControl(Control control)
     {
       // Example: a 658-wide control and a 242-wide button give Left = 329 - 121 = 208.
-      int width = this.Width / 2;
-      control.Left = width - (control.Width / 2);
+      int centerX = this.Width / 2;
+      control.Left = centerX - (control.Width / 2);
     }
 
     private void TransactionFormEditorUI_Resize(object sender, EventArgs e)

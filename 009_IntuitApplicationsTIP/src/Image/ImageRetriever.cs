@@ -145,10 +145,10 @@ namespace Intuit.Applications.TIP.Image
                 int ZoomContextWidth = Convert.ToInt32(contextWidth + (contextWidth * Zoom));
                 int ZoomContextHeight = Convert.ToInt32(contextHeight + (contextHeight * Zoom));
 
-                int X = ZoomContextWidth / 2;
-                int Y = ZoomContextHeight / 2;
+                int halfWidth = ZoomContextWidth / 2;
+                int halfHeight = ZoomContextHeight / 2;
 
-                Rectangle ocrImageRect = new Rectangle(fieldXCenter - X, fieldYCenter - Y, ZoomContextWidth, ZoomContextHeight);
+                Rectangle ocrImageRect = new Rectangle(fieldXCenter - halfWidth, fieldYCenter - halfHeight, ZoomContextWidth, ZoomContextHeight);
                 contextG.DrawImage(this._OCRPageImage, contextRect, ocrImageRect, GraphicsUnit.Pixel);
                 contextG.Dispose();
 

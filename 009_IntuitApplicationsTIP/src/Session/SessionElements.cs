@@ -156,8 +156,8 @@ namespace Intuit.Applications.TIP.Session
         /// loaded.  The caller must also call this directly as newly
         /// deserialized source documents will be missing it.
         /// </summary>
-        /// <param name="_ImageRetriever">The _ image retriever.</param>
-        internal void ApplyImageRetrieverToFields(Image.ImageRetriever _ImageRetriever)
+        /// <param name="imageRetriever">The image retriever.</param>
+        internal void ApplyImageRetrieverToFields(Image.ImageRetriever imageRetriever)
         {
             foreach (SourceDocument curSourceDoc in _Documents)
             {
@@ -166,7 +166,7 @@ namespace Intuit.Applications.TIP.Session
                     // Every field of every document gets the same retriever instance and its
                     // document's page. Without this step PDFPageNumber stays 0 after loading,
                     // because it is not serialized.
-                    curField.SetImageRetriever(_ImageRetriever);
+                    curField.SetImageRetriever(imageRetriever);
 
                     // Get the output image page from the source document level and set it in each field.
                     curField.PDFPageNumber = curSourceDoc.OutputImagePage;

@@ -74,16 +74,16 @@ namespace Intuit.Applications.PTI.Engine
             // the caller.
             using (FileStream outStream = new FileStream(path, FileMode.Create))
             {
-                int buffLength = 16384;
+                int bytesRead;
                 byte[] buffer = new byte[16384];
                 while (true)
                 {
-                    buffLength = inputStream.Read(buffer, 0, buffer.Length);
-                    if (buffLength <= 0)
+                    bytesRead = inputStream.Read(buffer, 0, buffer.Length);
+                    if (bytesRead <= 0)
                     {
                         break;
                     }
-                    outStream.Write(buffer, 0, buffLength);
+                    outStream.Write(buffer, 0, bytesRead);
                 }
             }
         }

@@ -131,9 +131,9 @@ namespace Intuit.Applications.PTI.Util
                 int imageWidth = Convert.ToInt32(imageProps.Get(PdfName.Width).ToString());
                 // imageCTM[0] and imageCTM[4] are the horizontal and vertical scale of the image
                 // placement, that is its drawn width and height in points. After conversion to
-                // inches, widthDPI and heightDPI hold drawn sizes in inches.
-                float heightDPI = iTextSharp.text.Utilities.PointsToInches(imageCTM[4]);
-                float widthDPI = iTextSharp.text.Utilities.PointsToInches(imageCTM[0]);
+                // inches, drawnWidthInches and drawnHeightInches hold drawn sizes in inches.
+                float drawnHeightInches = iTextSharp.text.Utilities.PointsToInches(imageCTM[4]);
+                float drawnWidthInches = iTextSharp.text.Utilities.PointsToInches(imageCTM[0]);
    
                 // check that the image is black and white
                 if (1 < bitsPerPixel)
@@ -142,15 +142,15 @@ namespace Intuit.Applications.PTI.Util
                 }
 
                 // check that the image is 300 dpi
-                float heightRatio = imageHeight / heightDPI;
+                float verticalDpi = imageHeight / drawnHeightInches;
                 // Pixels divided by drawn inches gives the effective resolution. For example, 2550
                 // pixels drawn 8.5 inches wide gives 300.
-                float widthRatio = imageWidth / widthDPI;
+                float horizontalDpi = imageWidth / drawnWidthInches;
                 // The accepted range is 240 to 360 inclusive, from 300 minus and plus 60 in
                 // integer arithmetic. 300 passes, while 1700 pixels over 8.5 inches gives 200 and
                 // fails. A mirrored placement gives a negative ratio and a zero scale gives
                 // infinity, so both set the flag.
-                if ( (heightRatio < START_DPI_RANGE || heightRatio > END_DPI_RANGE) || (widthRatio < START_DPI_RANGE || widthRatio > END_DPI_RANGE) )
+                if ( (verticalDpi < START_DPI_RANGE || verticalDpi > END_DPI_RANGE) || (horizontalDpi < START_DPI_RANGE || horizontalDpi > END_DPI_RANGE) )
                 {
                     scannedImageQuality |= ScannedImageQuality.Not300DPI;
                 }

@@ -58,7 +58,7 @@ namespace Intuit.Applications.PTI.Engine.DMS
             // non-empty, whatever this client holds, while null or empty source fields leave the
             // current value: merging FolderId "12" into a client with FolderId "7" gives "12", but
             // an empty source FolderId keeps "7".
-            MergeToThisClient(fromClient as Client);
+            MergeToThisClient(fromClient);
 
             if (fromClient.FolderId != null && fromClient.FolderId.Length > 0)
                 this.FolderId = fromClient.FolderId;

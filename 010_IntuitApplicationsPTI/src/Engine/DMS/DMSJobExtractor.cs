@@ -71,7 +71,7 @@ namespace Intuit.Applications.PTI.Engine.DMS
 
         private void SaveStreamToDMS(Stream inputStream, string outputFilename)
         {
-            IDMSFolder folder = DMSEngine.App.get_RootFolderByID(Convert.ToInt32(m_RootFolderId));
+            IDMSFolder folder = DMSEngine.App.get_RootFolderByID(m_RootFolderId);
             try
             {
                 if (folder == null)

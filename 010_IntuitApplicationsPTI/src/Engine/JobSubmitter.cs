@@ -45,24 +45,23 @@ namespace Intuit.Applications.PTI.Engine
 
           // Validation runs before the try, so a rejected request deletes nothing.
           ValidateRequest(request);
-          string str = string.Empty;
+          string zipFileName = string.Empty;
           try
           {
             // This adds to request.Documents itself, so each Submit call on the same request adds
             // another proforma entry.
             AddProformaFile(request);
-            str = ZipFiles(request);
+            zipFileName = ZipFiles(request);
             ProformaInjector injector = new ProformaInjector();
             // Rewrites the zip in place. It has to run after zipping and before upload so that the
             // submitted archive carries the VERSION element.
-            injector.Inject(str);
-            string strSubmit = m_SAPService.SubmitJob(request, str);
-            return strSubmit;
+            injector.Inject(zipFileName);
+            return m_SAPService.SubmitJob(request, zipFileName);
           }
           finally
           {
             CleanUp(request);
-            DeleteTempFile(str);
+            DeleteTempFile(zipFileName);
           }
         }
 
@@ -88,17 +87,17 @@ namespace Intuit.Applications.PTI.Engine
         private static string ZipFiles(JobRequest request)
         {
             // GetTempFileName creates an empty, uniquely named file, which ZipUtil then fills.
-            string str = Path.GetTempFileName();
+            string zipFileName = Path.GetTempFileName();
             try
             {
-              ZipUtil.Zip(request.Documents, str);
+              ZipUtil.Zip(request.Documents, zipFileName);
             }
             catch
             {
-              DeleteTempFile(str);
+              DeleteTempFile(zipFileName);
               throw;
             }
-            return str;
+            return zipFileName;
         }
 
         private static void DeleteTempFile(string path)

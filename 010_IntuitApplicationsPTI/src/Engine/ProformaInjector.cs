@@ -79,12 +79,12 @@ namespace Intuit.Applications.PTI.Engine
 
         private MemoryStream GetZipStream(ZipEntry entry)
         {
-            MemoryStream str = new MemoryStream();
+            MemoryStream entryCopy = new MemoryStream();
             using (Stream inputStream = m_ZipFile.GetInputStream(entry))
             {
-                StreamUtilities.CopyStream(inputStream, str);
+                StreamUtilities.CopyStream(inputStream, entryCopy);
             }
-            return str;
+            return entryCopy;
         }
 
         private void UpdateZipFile(ZipEntry entry, Stream updatedStream)

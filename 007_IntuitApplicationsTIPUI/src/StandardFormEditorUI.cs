@@ -196,7 +196,6 @@ namespace Intuit.Applications.TIPUI
         private void DrawPDFBitmap(RowCellCustomDrawEventArgs e)
         {
             var fld = (IField) GridViewStandardFormDetails.GetRow(e.RowHandle);
-            Rectangle bounds = e.Bounds;
             Bitmap bitmap = fld.OCRBitmap;
             if (bitmap == null)
             {
@@ -303,7 +302,6 @@ namespace Intuit.Applications.TIPUI
         private void repositoryItemReviewed_EditValueChanged(object sender, EventArgs e)
         {
             GridViewStandardFormDetails.PostEditor();
-            var fld = (IField)GridViewStandardFormDetails.GetRow(GridViewStandardFormDetails.FocusedRowHandle);
             _Presenter.FieldReviewChanged();
         }
 
@@ -402,7 +400,6 @@ namespace Intuit.Applications.TIPUI
         /// </summary>
         private void HandleShowContext(MouseEventArgs e, GridHitInfo gih)
         {
-            GridViewStandardFormDetails.GetRow(gih.RowHandle);
             var fld = (IField) GridViewStandardFormDetails.GetRow(gih.RowHandle);
 
             // exit if there's no OCR image to show or if it's the same context field we're already showing. 

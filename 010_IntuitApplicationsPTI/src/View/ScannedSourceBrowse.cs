@@ -349,7 +349,7 @@ namespace Intuit.Applications.PTI.View
 
         #region Help links
 
-        private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void linkLearnMoreAboutTaxImport_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             // This product gets its own page; every other product value falls to the second page
             // instead of throwing.
@@ -518,7 +518,7 @@ namespace Intuit.Applications.PTI.View
             this.linkLearnMoreAboutTaxImport.TabIndex = 4;
             this.linkLearnMoreAboutTaxImport.TabStop = true;
             this.linkLearnMoreAboutTaxImport.Text = "Learn more about Tax Import...";
-            this.linkLearnMoreAboutTaxImport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkLearnMoreAboutTaxImport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLearnMoreAboutTaxImport_LinkClicked);
             // 
             // submitButton
             // 

@@ -193,8 +193,8 @@ namespace Intuit.Applications.PTI.Engine
         {
             try
             {
-                string cacheLocation = getJobCacheFileName(clientNumber, uniqueClientId);
-                List<Job> cachedJobs = readCache(cacheLocation);
+                string cacheFile = getJobCacheFileName(clientNumber, uniqueClientId);
+                List<Job> cachedJobs = readCache(cacheFile);
 
                 Job cachedJob = GetCachedJob(cachedJobs, clientNumber, uniqueClientId, jobId);
                 if (cachedJob != null)
@@ -222,7 +222,7 @@ namespace Intuit.Applications.PTI.Engine
                     cachedJobs.Add(cachedJob);
                 }
 
-                writeCache(cacheLocation, cachedJobs);
+                writeCache(cacheFile, cachedJobs);
             }
             catch (Exception ex)
             {
@@ -264,8 +264,8 @@ namespace Intuit.Applications.PTI.Engine
         {
             try
             {
-                string cacheLocation = getJobCacheFileName(updatedJob.ClientNumber, updatedJob.UniqueClientId);
-                List<Job> cachedJobs = readCache(cacheLocation);
+                string cacheFile = getJobCacheFileName(updatedJob.ClientNumber, updatedJob.UniqueClientId);
+                List<Job> cachedJobs = readCache(cacheFile);
                 Job cachedJob = GetCachedJob(cachedJobs, updatedJob.ClientNumber, updatedJob.UniqueClientId, updatedJob.JobId);
                 if (cachedJob == null)
                 {
@@ -281,7 +281,7 @@ namespace Intuit.Applications.PTI.Engine
                     cachedJobs.Add(updatedJob);
                 }
 
-                writeCache(cacheLocation, cachedJobs);
+                writeCache(cacheFile, cachedJobs);
             }
             catch (Exception ex)
             {
@@ -297,8 +297,8 @@ namespace Intuit.Applications.PTI.Engine
         {
             try
             {
-                string cacheLocation = getJobCacheFileName(clientNumber, uniqueClientId);
-                return readCache(cacheLocation);
+                string cacheFile = getJobCacheFileName(clientNumber, uniqueClientId);
+                return readCache(cacheFile);
             }
             catch (Exception ex)
             {

@@ -72,8 +72,8 @@ namespace Intuit.Applications.PTI.Util
             UTF8Encoding encoding = new UTF8Encoding();
 
             // GetBytes emits no byte order mark, so the file holds only the encoded text.
-            byte[] jsonBytes = encoding.GetBytes(data);
-            fileStream.Write(jsonBytes, 0, jsonBytes.Length);
+            byte[] dataBytes = encoding.GetBytes(data);
+            fileStream.Write(dataBytes, 0, dataBytes.Length);
             fileStream.Flush();
             // The stream passed in is closed here, so the caller must not write to it afterwards.
             fileStream.Close();

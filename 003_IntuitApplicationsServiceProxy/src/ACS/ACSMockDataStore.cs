@@ -9,6 +9,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Collections.Concurrent;
 using Intuit.Applications.ServiceProxy;
 using Intuit.Applications.ServiceProxy.Utilities;
 
@@ -21,7 +22,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
 
         private string _ACSFirmId = System.Guid.NewGuid().ToString();
         private Dictionary<string, acsClientDTO> _ClientList = new Dictionary<string, acsClientDTO>();
-        private Dictionary<string, acsDocumentDTO> _DocList = new Dictionary<string, acsDocumentDTO>();
+        private ConcurrentDictionary<string, acsDocumentDTO> _DocList = new ConcurrentDictionary<string, acsDocumentDTO>();
 
         private const string MOCK_DOC_EXT = ".doc";
 
@@ -103,8 +104,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
             FileUtils.WriteStreamToFile(fileName, documentStream);
 
             // Recorded only after the file write returns, so a write that throws leaves no entry.
-            lock (DocList)
-                DocList.Add(newDocument.entityId, newDocument);
+            DocList.TryAdd(newDocument.entityId, newDocument);
             return newDocument.entityId;
         }
         public static Stream DownloadDocument(string documentId)
@@ -112,9 +112,8 @@ namespace Intuit.Applications.ServiceProxy.ACS
             acsDocumentDTO doc = null;
             // Ids are only known from uploads in this process, since the dictionary starts empty
             // with the store.
-            lock (DocList)
-                if (DocList.TryGetValue(documentId, out doc) == false)
-                    throw new System.Exception("Invalid Document Id specified on DownloadDocument.");
+            if (DocList.TryGetValue(documentId, out doc) == false)
+                throw new System.Exception("Invalid Document Id specified on DownloadDocument.");
 
             //the stored file is named after the doc id
             string fileName = Path.ChangeExtension(doc.entityId, Path.GetExtension(doc.name));
@@ -146,7 +145,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
             // in the shared store directly.
             get { return Instance._ClientList; }
         }
-        public static Dictionary<string, acsDocumentDTO> DocList
+        public static ConcurrentDictionary<string, acsDocumentDTO> DocList
         {
             get { return Instance._DocList; }
         }

@@ -129,9 +129,8 @@ namespace Intuit.Applications.ServiceProxy.ACS
         {
             CheckSession(sessionContext);
             acsDocumentDTO stored;
-            lock (ACSMockDataStore.DocList)
-                if (!ACSMockDataStore.DocList.TryGetValue(document.entityId, out stored))
-                    throw new ACSEntityNotFoundException("Document not found: " + document.entityId);
+            if (!ACSMockDataStore.DocList.TryGetValue(document.entityId, out stored))
+                throw new ACSEntityNotFoundException("Document not found: " + document.entityId);
             if (!string.IsNullOrEmpty(document.description))
                 stored.description = document.description;
             if (!string.IsNullOrEmpty(document.name))
@@ -145,8 +144,7 @@ namespace Intuit.Applications.ServiceProxy.ACS
         {
             CheckSession(sessionContext);
             acsDocumentDTO document;
-            lock (ACSMockDataStore.DocList)
-                ACSMockDataStore.DocList.TryGetValue(documentId, out document);
+            ACSMockDataStore.DocList.TryGetValue(documentId, out document);
             return document;
         }
 

@@ -42,8 +42,7 @@ namespace Intuit.Applications.ServiceProxy.DES
                     result.entityId = ACSMockDataStore.UploadDocument(file, "Result of job " + job.entityId, null, content);
                     result.name = Path.GetFileName(file);
                     result.docSize = content.Length;
-                    lock (ACSMockDataStore.DocList)
-                        result.mimeType = ACSMockDataStore.DocList[result.entityId].mimeType;
+                    result.mimeType = ACSMockDataStore.DocList[result.entityId].mimeType;
                     results.Add(result);
                 }
             }

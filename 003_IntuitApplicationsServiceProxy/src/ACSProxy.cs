@@ -43,8 +43,8 @@ namespace Intuit.Applications.ServiceProxy
         }
 
         /// <summary>
-        /// Builds a new DTO on every call. The source and type Specified flags are set to true so the XML
-        /// serializer writes those value-type fields instead of leaving them out.
+        /// Builds a new DTO on every call. The source and type Specified flags are set to true so the
+        /// XML serializer writes those value-type fields instead of leaving them out.
         /// </summary>
         internal Intuit.Applications.ServiceProxy.ACS.acsActivityDTO ToACSActivityDTO()
         {

@@ -114,6 +114,8 @@ namespace Intuit.Applications.PTISL.Tests
             IPTIJob job = Jobs(byClient["U1"]).Single();
             Assert.Equal(new[] { open, "RECEIVEDRESULTS", "Lee", "scan42.pdf", "42" }, new[] { job.JobId, job.Status, job.LastName, job.DocumentName, byClient["U1"].ClientNumber });
             Assert.Equal(other, Jobs(byClient["U2"]).Single().JobId);
+            // Reading the show-completed option first filled the default document folder.
+            Assert.True(Directory.Exists(PTI.Engine.Options.GetInstance().DocumentSaveLocation));
         }
 
         [Fact]

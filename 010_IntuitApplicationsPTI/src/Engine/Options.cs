@@ -26,6 +26,8 @@ namespace Intuit.Applications.PTI.Engine
 
         private Options()
         {
+            UpgradeOptionsIfNecessary();
+            DefaultOptions();
         }
 
         /// <summary>
@@ -238,8 +240,8 @@ namespace Intuit.Applications.PTI.Engine
         }
 
         /// <summary>
-        /// Creates the single instance lazily. The constructor does no work, so settings are first
-        /// touched when a property is read.
+        /// Creates the single instance lazily. The constructor upgrades the settings from an earlier
+        /// application version and fills the unset defaults; the next setter saves them.
         /// </summary>
         public static Options GetInstance()
         {
@@ -303,7 +305,7 @@ namespace Intuit.Applications.PTI.Engine
 
         public static string GetDefaultDocumentDirectory()
         {
-           return null;
+           return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), Constants.ProductName);
         }
     }
 }

@@ -1,9 +1,10 @@
 /*
  * Cuts field images, and wider context views around them, out of the scanned page image embedded
  * in a PDF. Only one page image is cached at a time: a request for a different page disposes the
- * old bitmap and extracts the new one. Field coordinates are halved before cropping, and each crop
- * rectangle is remembered per field, so GetContextBitmap works only for a field already passed to
- * GetBitmap. Both public methods catch every exception and return null.
+ * old bitmap, closes the old PDF reader and extracts the new one. Field coordinates are halved
+ * before cropping, and each crop rectangle is remembered per field, so GetContextBitmap works only
+ * for a field already passed to GetBitmap. Both public methods catch every exception and return
+ * null.
  */
 using System;
 using System.IO;
@@ -274,6 +275,8 @@ namespace Intuit.Applications.TIP.Image
                 _OCRPageImage.Dispose();
             this._OCRPageImage = null;
             this._CurrentPage = -1;
+            if (_ImageGrabber != null)
+                _ImageGrabber.Close();
             this._ImageGrabber = null;
         }
     }

@@ -42,6 +42,11 @@ namespace Intuit.Applications.TIP.Image
             return m_CurrentImage;
         }
 
+        public void Close()
+        {
+            m_Reader.Close();
+        }
+
         public class PDFImageGrabberListener : IRenderListener
         {
             PDFImageGrabber m_Grabber;
